@@ -1,0 +1,52 @@
+#pragma warning disable 1591
+
+namespace 심플PDF뷰어 {
+    
+    
+    /// <summary>
+    /// App
+    /// </summary>
+    public class App : System.Windows.Application {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public App() {
+            Syncfusion.Licensing.SyncfusionLicenseProvider.RegisterLicense("YOUR-SYNCFUSION-LICENSE-KEY");
+        }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void Application_Startup(object sender, System.Windows.StartupEventArgs e) {
+            MainWindow mainWindow = new MainWindow(e.Args);
+            mainWindow.Show();
+        }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            
+            #line 10 "..\..\App.xaml"
+            this.Startup += new System.Windows.StartupEventHandler(this.Application_Startup);
+            
+            #line default
+            #line hidden
+        }
+
+        /// <summary>
+        /// Application Entry Point.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.STAThreadAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public static void Main() {
+            심플PDF뷰어.App app = new 심플PDF뷰어.App();
+            app.InitializeComponent();
+            app.Run();
+        }
+    }
+}
+
+#pragma warning restore 1591

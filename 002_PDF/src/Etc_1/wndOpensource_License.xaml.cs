@@ -1,0 +1,34 @@
+using System.Windows;
+namespace 스마트PDF뷰어.Etc_1
+{
+public partial class wndOpensource_License : Window
+{
+public wndOpensource_License()
+{
+InitializeComponent();
+}
+private void BtnOk_Click(object sender, RoutedEventArgs e)
+{
+// Setting DialogResult is only valid because this window is opened with ShowDialog.
+DialogResult = true;
+Close();
+}
+}
+public partial class wndProgram_Info : Window
+{
+public wndProgram_Info()
+{
+InitializeComponent();
+}
+private void BtnClose_Click(object sender, RoutedEventArgs e)
+{
+Close();
+}
+private void BtnOpensourceLicense_Click(object sender, RoutedEventArgs e)
+{
+wndOpensource_License wndW = new wndOpensource_License();
+// This opens modally over the info window, which stays open underneath.
+wndW.ShowDialog();
+}
+}
+}

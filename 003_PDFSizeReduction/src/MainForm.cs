@@ -1,0 +1,803 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using PDFSizeReduction.Data;
+
+using Vintasoft.Imaging;
+using Vintasoft.Imaging.Pdf;
+using Vintasoft.Imaging.Utils;
+
+using Vintasoft.Imaging.Pdf.Processing;
+using Vintasoft.Imaging.Processing;
+
+using PDFSizeReduction.Etc_1.Folder_Browser;
+using DemosCommonCode.Imaging.Codecs.Dialogs;
+
+using PDFSizeReduction.Report;
+
+namespace PDFSizeReduction
+{
+    /// <summary>
+    /// The main form of the <see cref="Vintasoft.Imaging.Pdf.Processing.PdfDocumentCompressorCommand"/>.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tabCheckList_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // Tabs are matched to list items by display text, so renaming one side breaks the
+            // link. e.NewValue is used because ItemCheck fires before the check state changes.
+            foreach (TabPage tabPage in settingsTabControl.TabPages)
+            {
+                if ((string)tabCheckList.Items[e.Index] == tabPage.Text)
+                {
+                    // Only direct children are toggled. Nested controls follow their parent's
+                    // Enabled state.
+                    foreach (object control in tabPage.Controls)
+                    {
+                        ((Control)control).Enabled = e.NewValue == CheckState.Checked;
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tabCheckList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabCheckList.SelectedItem != null)
+            {
+                foreach (TabPage tabPage in settingsTabControl.TabPages)
+                {
+                    if ((string)tabCheckList.SelectedItem == tabPage.Text)
+                    {
+                        settingsTabControl.SelectedTab = tabPage;
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void colorCompressionSettingsButton_Click(object sender, EventArgs e)
+        {
+            // aggressiveSettings is the instance used for color images at line 620.
+            ShowEncoderSettings(aggressiveSettings, (PdfCompression)colorCompressionComboBox.SelectedItem);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void grayscaleCompressionSettingsButton_Click(object sender, EventArgs e)
+        {
+            // moderateSettings is the instance used for grayscale images at line 658.
+            ShowEncoderSettings(moderateSettings, (PdfCompression)grayscaleCompressionComboBox.SelectedItem);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void bitonalCompressionSettingsButton_Click(object sender, EventArgs e)
+        {
+            // jbig2Settings is the instance used for bitonal images at line 679.
+            ShowEncoderSettings(jbig2Settings, (PdfCompression)bitonalCompressionComboBox.SelectedItem);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool HasEncoderSettings(PdfCompression compression)
+        {
+            return ((compression & PdfCompression.Jpeg) != 0) ||
+                ((compression & PdfCompression.Jpeg2000) != 0) ||
+                 ((compression & PdfCompression.Jbig2) != 0);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowEncoderSettings(PdfCompressionSettings settings, PdfCompression compression)
+        {
+            // The checks are independent, so a combined flag value opens one dialog per matching
+            // codec, in the order JPEG, JPEG 2000, JBIG2.
+            if ((compression & PdfCompression.Jpeg) != 0)
+            {
+                using (JpegEncoderSettingsForm form = new JpegEncoderSettingsForm())
+                {
+                    // This is the same settings instance that CreateCompressorCommand assigns to
+                    // the command for every later file.
+                    form.EncoderSettings = settings.JpegSettings;
+                    form.ShowDialog();
+                }
+            }
+            if ((compression & PdfCompression.Jpeg2000) != 0)
+            {
+                using (Jpeg2000EncoderSettingsForm form = new Jpeg2000EncoderSettingsForm())
+                {
+                    form.EncoderSettings = settings.Jpeg2000Settings;
+                    form.ShowDialog();
+                }
+            }
+            if ((compression & PdfCompression.Jbig2) != 0)
+            {
+                using (Jbig2EncoderSettingsForm form = new Jbig2EncoderSettingsForm())
+                {
+                    form.EncoderSettings = settings.Jbig2Settings;
+                    form.ShowDialog();
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void jbig2ResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            // This tracks the color target resolution at 1.25 times. For example, 200 gives 250,
+            // and 150 gives 187.5, which Math.Round takes to the even 188. NumericUpDown.Value
+            // throws if the result is outside Minimum to Maximum.
+            colorMinResolutionUpDown.Value = (int)Math.Round((double)((int)jbig2ResolutionUpDown.Value * 1.25));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void jpeg2000ResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            // This tracks the grayscale target resolution at the same 1.25 ratio.
+            grayscaleMinResolutionUpDown.Value = (int)Math.Round((double)((int)jpeg2000ResolutionUpDown.Value * 1.25));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void jpeg2000MaxResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            // This tracks the bitonal target resolution at the same 1.25 ratio.
+            bitonalMinResolutionUpDown.Value = (int)Math.Round((double)((int)jpeg2000MaxResolutionUpDown.Value * 1.25));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void pdfVersionComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            UpdateFormatControls(new PdfFormat((string)pdfVersionComboBox.SelectedItem));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void destinationPathEdit_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            {
+                _DestPDF_Path = folderBrowserDialog.SelectedPath;
+                ((Control)destinationPathEdit).Text = _DestPDF_Path;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void addFilesButton_Click(object sender, EventArgs e)
+        {
+            if (sourceFileDialog.ShowDialog() == DialogResult.Cancel)
+            {
+                return;
+            }
+            // Duplicates are not filtered, so a file added twice is compressed twice to the same
+            // output path.
+            for (int i = 0; i < sourceFileDialog.FileNames.Length; i++)
+            {
+                _SrcPDF_PathFilename.Add(sourceFileDialog.FileNames[i]);
+            }
+            Output_SrcPDF_PathFilename_ToListbox();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void addFolderButton_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            {
+                // Only the top level of the folder is scanned, without subfolders.
+                string[] fi = Directory.GetFiles(folderBrowserDialog.SelectedPath);
+                for (int i = 0; i < fi.Length; i++)
+                {
+                    if (Is_TransformableFile(fi[i]))
+                    {
+                        _SrcPDF_PathFilename.Add(fi[i]);
+                    }
+                }
+                Output_SrcPDF_PathFilename_ToListbox();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void addFoldersButton_Click(object sender, EventArgs e)
+        {
+            if (folderBrowser.ShowDialog() == DialogResult.Cancel)
+            {
+                return;
+            }
+            for (int i = 0; i < folderBrowser.SelectedPaths.Length; i++)
+            {
+                string[] fi = Directory.GetFiles(folderBrowser.SelectedPaths[i]);
+                for (int j = 0; j < fi.Length; j++)
+                {
+                    if (Is_TransformableFile(fi[j]))
+                    {
+                        _SrcPDF_PathFilename.Add(fi[j]);
+                    }
+                }
+                Output_SrcPDF_PathFilename_ToListbox();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void folderTreeButton_Click(object sender, EventArgs e)
+        {
+            frmFolder_Browser_Checked form = new frmFolder_Browser_Checked(this);
+            form.ShowDialog();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void removeFileButton_Click(object sender, EventArgs e)
+        {
+            if (sourceListBox.Items.Count <= 0)
+            {
+                return;
+            }
+            int selectedIndex = sourceListBox.SelectedIndex;
+
+            //Remove the pdf file selected in the file list.
+            _SrcPDF_PathFilename.RemoveAt(selectedIndex);
+            Output_SrcPDF_PathFilename_ToListbox();
+
+            //Auto Select
+            if (selectedIndex >= sourceListBox.Items.Count)
+            {
+                // After the last item is removed this selects the new last one. On an empty list
+                // Count - 1 is -1, which clears the selection.
+                sourceListBox.SelectedIndex = sourceListBox.Items.Count - 1;
+            }
+            else
+            {
+                sourceListBox.SelectedIndex = selectedIndex;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void clearFilesButton_Click(object sender, EventArgs e)
+        {
+            _SrcPDF_PathFilename.Clear();
+            Output_SrcPDF_PathFilename_ToListbox();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void compressButton_Click(object sender, EventArgs e)
+        {
+            // The check reads the edit's text, not _DestPDF_Path.
+            if (destinationPathEdit.Text == "")
+            {
+                System.Windows.Forms.MessageBox.Show(StringTable.Lookup.hsXfo2dyj5(7916), StringTable.Lookup.hsXfo2dyj5(8016), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                addFilesButton.Select();
+                return;
+            }
+            if (sourceListBox.Items.Count <= 0)
+            {
+                System.Windows.Forms.MessageBox.Show(StringTable.Lookup.hsXfo2dyj5(8024), StringTable.Lookup.hsXfo2dyj5(8016), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                addFolderButton.Select();
+                return;
+            }
+            string saved_pdf_pathfilename = "";
+            bool succeeded = false;
+
+            // These lists are cleared so that they describe only this run.
+            resultListBox.Items.Clear();
+            _DestPDF_PathFilename.Clear();
+            _OpenErrorOriPDF_Index.Clear();
+
+            // Settings are locked so that the options cannot change between files of one run.
+            tabCheckList.Enabled = false;
+            settingsTabControl.Enabled = false;
+            progressBarControl1.EditValue = 0;
+
+            progressBarControl1.Properties.Step = 1;
+            progressBarControl1.Properties.PercentView = true;
+            // There is one step per source file, whether it succeeds or fails.
+            progressBarControl1.Properties.Maximum = _SrcPDF_PathFilename.Count;
+            progressBarControl1.Properties.Minimum = 0;            
+
+            lblProgress_Message.Enabled = true;            
+
+            //Doing Transformation.
+            for (int i = 0; i < _SrcPDF_PathFilename.Count; i++)
+            {
+                try
+                {
+                    // The previous file's document is closed before the next one is opened, so
+                    // only one source document is held at a time.
+                    CloseDocument();
+                    OpenDocument(_SrcPDF_PathFilename[i]);
+
+                    //Storage path
+                    saved_pdf_pathfilename = Determine_SavingPathFilename_OfPDF(_SrcPDF_PathFilename[i], _DestPDF_Path);
+
+                    //Before starting to record the action, obtain the length of the original stream as the length of the original file.
+                    if (compressedStream != null)
+                    {
+                        // for reduce size,
+                        // compressedStream (original stream)---> tempStream (previous stream) ---> PdfDocumentCompressorCommand.DocumentPackOutputStream (new stream)                  
+                        compressedLength = compressedStream.Length;
+                    }
+                    else
+                    {
+                        // for reduce size, sourceStreamLength ---> PdfDocumentCompressorCommand.DocumentPackOutputStream
+                        compressedLength = sourceStreamLength;
+                    }
+
+                    // This must follow the compressedLength capture above, because
+                    // CreateCompressorCommand replaces compressedStream with a new empty stream.
+                    compressorCommand = CreateCompressorCommand();
+
+                    RunCompression();
+
+                    //Storage from File.
+                    SaveDocument(saved_pdf_pathfilename);
+                    // Only files that were opened, compressed and saved are added. This list can
+                    // therefore be shorter than the source list.
+                    _DestPDF_PathFilename.Add(saved_pdf_pathfilename);
+                    succeeded = true;
+                }
+                catch
+                {
+                    // These indices refer to _SrcPDF_PathFilename as it is during this run.
+                    // RemoveFailedSourceFiles relies on that.
+                    _OpenErrorOriPDF_Index.Add(i);
+                    succeeded = false;
+                }
+
+                progressBarControl1.PerformStep();
+                // The loop runs on the UI thread, so the bar is repainted explicitly. Otherwise no
+                // paint message would be handled until the loop ends.
+                progressBarControl1.Update();
+
+                if (succeeded)
+                {
+                    resultListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8100) + saved_pdf_pathfilename);
+                }
+                else if (!succeeded)
+                {
+                    resultListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8128) + saved_pdf_pathfilename);
+                }
+            }
+
+            //Verify compress level.
+            verifier.Detect_Files_ForVerifyCompress(_SrcPDF_PathFilename, _DestPDF_PathFilename);
+            verifier.Do_VerifyCompress(this);
+
+            //Open the output folder if requested.
+            if (openOutputFolderCheckBox.CheckState == CheckState.Checked)
+            {
+                try
+                {
+                    // Failing to open the folder shows a message instead of ending the run.
+                    System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(_DestPDF_Path + StringTable.Lookup.hsXfo2dyj5(8156)));
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show(StringTable.Lookup.hsXfo2dyj5(8162));
+                }
+            }
+
+            //Complete the task.
+            reportButton.Enabled = true;
+            openOutputFolderButton.Enabled = true;
+
+            tabCheckList.Enabled = true;
+            settingsTabControl.Enabled = true;
+
+            lblProgress_Message.Enabled = false;
+
+            // When no file succeeded, failed sources stay in the list and no report is opened.
+            if (_DestPDF_PathFilename.Count > 0)
+            {
+                RemoveFailedSourceFiles();
+                this.reportButton.PerformClick();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void reportButton_Click(object sender, EventArgs e)
+        {
+            // When this is reached from compressButton_Click, failed sources have already been
+            // removed.
+            using (frmReport_SizeReduction frm = new frmReport_SizeReduction(_SrcPDF_PathFilename, _DestPDF_PathFilename))
+            {
+                frm.ShowDialog();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void openOutputFolderButton_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(_DestPDF_Path + StringTable.Lookup.hsXfo2dyj5(8156)));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (folderBrowser != null)
+            {
+                folderBrowser.Dispose();
+            }
+            if (browserView != null)
+            {
+                browserView.Dispose();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EmptyHandler(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnBrowserBeforeNavigate(string url, int flags, string targetFrameName, ref object postData, string headers, ref bool cancel)
+        {
+            // The embedded browser never navigates. Only absolute http and https links are passed
+            // to the default browser; every other scheme is dropped.
+            cancel = true;
+            Uri uri;
+            if (Uri.TryCreate(url, UriKind.Absolute, out uri) &&
+                (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+            {
+                Process.Start(uri.AbsoluteUri);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CompressionWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                using (ProcessingState pos = new ProcessingState(
+                    new ActionProgressController(new ActionProgressHandler(logTextBox, progressBar))))
+                {
+                    // Any exception from Execute is swallowed here, so RunWorkerCompleted receives
+                    // a null e.Error even when compression failed.
+                    compressorCommand.Execute(sourceDocument, pos);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CompressionWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Cancelled) //Exit the task if the task was canceled.
+            {
+                return;
+            }
+            if (e.Error == null)
+            {
+                if (compressedStream != null)
+                {
+                    AddLogMessage("");
+                    //The Original, The Reduced and About percentage.
+                    double percentage = (double)(compressedLength - compressedStream.Length) * 100 / compressedLength;
+                    AddLogMessage(string.Format(StringTable.Lookup.hsXfo2dyj5(8246), percentage));
+                }
+
+                //The progress bar changes to an identical state.
+                progressBar.Value = 0;
+                // The length is reset so that the next file captures its own starting size.
+                compressedLength = 0;
+
+                ResetButtons();
+            }
+            // This releases the previous output stream kept by CreateCompressorCommand.
+            if (tempStream != null)
+            {
+                tempStream.Dispose();
+                tempStream = null;
+            }
+            UpdateUI();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool DataFolderExists()
+        {
+            return Directory.Exists(Program_Settings.Basic_DataFolder_Path);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EnableSourceListDragDrop()
+        {
+            this.sourceListBox.AllowDrop = true;
+            this.sourceListBox.DragEnter += new DragEventHandler(this.OnSourceDragEnter);
+            this.sourceListBox.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EnableFormDragDrop()
+        {
+            this.AllowDrop = true;
+            this.DragEnter += new DragEventHandler(this.OnSourceDragEnter);
+            this.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeFolderBrowser()
+        {
+            folderBrowser.Title = StringTable.Lookup.hsXfo2dyj5(8292);
+            // Multiselect fills SelectedPaths, which addFoldersButton_Click reads.
+            folderBrowser.Multiselect = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Output_SrcPDF_PathFilename_ToListbox()
+        {
+            sourceListBox.Items.Clear();
+            for (int i = 0; i < _SrcPDF_PathFilename.Count; i++)
+            {
+                // Listbox indexes mirror _SrcPDF_PathFilename, and removeFileButton_Click relies
+                // on that.
+                sourceListBox.Items.Add(_SrcPDF_PathFilename[i]);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsPdfFile(string path)
+        {
+            if (System.IO.Path.GetExtension(path) == StringTable.Lookup.hsXfo2dyj5(8316))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Is_TransformableFile(string checking_path_filename)
+        {
+            //Check if the file is a PDF.
+            bool return_Is_TransformableFile = false;
+            string fileExtension = System.IO.Path.GetExtension(checking_path_filename);
+            // String == is ordinal and case-sensitive, so extensions that differ only in case do
+            // not match.
+            if (fileExtension == StringTable.Lookup.hsXfo2dyj5(8316))
+            {
+                return_Is_TransformableFile = true;
+            }
+            return return_Is_TransformableFile;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Determine_SavingPathFilename_OfPDF(string src_pdf_pathfilename, string dest_path)
+        {
+            string file_name_of_saved_pdf = "";
+
+            string file_name_without_extension = System.IO.Path.GetFileNameWithoutExtension(src_pdf_pathfilename);
+
+            // Only indexes 0 and 1 set a name. Any other index, such as -1, leaves it empty, and
+            // Path.Combine then returns the destination folder itself.
+            if (fileNameModeComboBox.SelectedIndex == 0)
+            {
+                file_name_of_saved_pdf = file_name_without_extension + StringTable.Lookup.hsXfo2dyj5(8316);
+            }
+            if (fileNameModeComboBox.SelectedIndex == 1)
+            {
+                file_name_of_saved_pdf = file_name_without_extension + StringTable.Lookup.hsXfo2dyj5(8328);
+            }
+
+            return System.IO.Path.Combine(dest_path, file_name_of_saved_pdf);
+        }
+
+        /// <summary>
+        /// Delete items that cause exceptions previously.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RemoveFailedSourceFiles()
+        {
+            List<string> pdfs_pathfilename_failed_open = new List<string>();
+
+            for (int i = 0; i < _OpenErrorOriPDF_Index.Count; i++)
+            {
+                // Failed indices are turned into paths before anything is removed. Removing by
+                // index would shift every later index.
+                pdfs_pathfilename_failed_open.Add(_SrcPDF_PathFilename[_OpenErrorOriPDF_Index[i]]);
+            }
+
+            for (int i=0; i < pdfs_pathfilename_failed_open.Count; i++)
+            {
+                // List.Remove drops only the first equal path. A path added twice and listed twice
+                // as failed is therefore removed twice.
+                _SrcPDF_PathFilename.Remove(pdfs_pathfilename_failed_open[i]);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsOptionChecked(Panel panel, CheckBox checkBox)
+        {
+            // All three must hold. Unchecking a tab in tabCheckList disables its controls, which
+            // turns these options off without clearing the checkboxes.
+            return panel.Enabled && checkBox.Enabled && checkBox.Checked;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Resolution GetResolution(NumericUpDown upDown)
+        {
+            // The same value is used for both axes.
+            return new Resolution((int)upDown.Value, (int)upDown.Value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private PdfCompression GetCompression(CheckBox checkBox, ComboBox comboBox)
+        {
+            if (checkBox.Checked)
+            {
+                return (PdfCompression)comboBox.SelectedItem;
+            }
+            else
+            {
+                return PdfCompression.None;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private PdfDocumentCompressorCommand CreateCompressorCommand()
+        {
+            PdfDocumentCompressorCommand command = new PdfDocumentCompressorCommand();
+
+            command.SubsetFonts = IsOptionChecked(documentPanel, subsetFontsCheckBox);
+            command.RemoveEmbeddedThumbnails = IsOptionChecked(documentPanel, removeThumbnailsCheckBox);
+            command.RemoveEmbeddedFiles = IsOptionChecked(documentPanel, removeEmbeddedFilesCheckBox);
+            command.RemoveMetadata = IsOptionChecked(documentPanel, removeMetadataCheckBox);
+            command.RemoveDocumentInformation = IsOptionChecked(documentPanel, removeDocumentInformationCheckBox);
+            command.RemoveBookmarks = IsOptionChecked(documentPanel, removeBookmarksCheckBox);
+            command.RemoveInvalidBookmarks = IsOptionChecked(documentPanel, removeInvalidBookmarksCheckBox);
+            command.RemoveAnnotations = IsOptionChecked(documentPanel, removeAnnotationsCheckBox);
+            command.RemoveInvalidLinks = IsOptionChecked(documentPanel, removeInvalidLinksCheckBox);
+            command.RemoveUnusedPages = IsOptionChecked(documentPanel, removeUnusedPagesCheckBox);
+            command.RemoveUnusedNames = IsOptionChecked(documentPanel, removeUnusedNamesCheckBox);
+            command.RemoveUnusedNamedResources = IsOptionChecked(documentPanel, removeUnusedNamedResourcesCheckBox);
+            command.RemoveDuplicateResources = IsOptionChecked(documentPanel, removeDuplicateResourcesCheckBox);
+            command.CleanupContentStreams = IsOptionChecked(documentPanel, cleanupContentStreamsCheckBox);
+            command.RemoveInteractiveForm = IsOptionChecked(documentPanel, removeInteractiveFormCheckBox);
+            command.RemoveStructureTree = IsOptionChecked(documentPanel, removeStructureTreeCheckBox);
+
+            command.DetectBlackWhiteImageResources = IsOptionChecked(imagesPanel, detectBlackWhiteCheckBox);
+            command.DetectGrayscaleImageResources = IsOptionChecked(imagesPanel, detectGrayscaleCheckBox);
+            command.DetectBitonalImageResources = IsOptionChecked(imagesPanel, detectBitonalCheckBox);
+            command.DetectIndexed8ImageResources = IsOptionChecked(imagesPanel, detectIndexed8CheckBox);
+            // The decimal value is narrowed to float.
+            command.ColorDepthDetectionMaxInaccuracy = (float)maxInaccuracyUpDown.Value;
+
+            //Color images.
+            if (IsOptionChecked(imagesPanel, colorCompressionCheckBox))
+            {
+                command.ColorImagesCompression = (PdfCompression)colorCompressionComboBox.SelectedItem;
+            }
+            else
+            {
+                command.ColorImagesCompression = PdfCompression.None;
+            }
+            command.ColorImagesCompressionSettings = aggressiveSettings;
+            if (IsOptionChecked(imagesPanel, colorResolutionCheckBox))
+            {
+                command.ColorImagesCompressionResolution = GetResolution(jbig2ResolutionUpDown);
+                command.ColorImagesCompressionMinResolution = GetResolution(colorMinResolutionUpDown);
+            }
+            else
+            {
+                command.ColorImagesCompressionResolution = Resolution.Empty;
+                command.ColorImagesCompressionMinResolution = Resolution.Empty;
+            }
+
+            //Indexed images.
+            if (IsOptionChecked(imagesPanel, colorResolutionCheckBox) || IsOptionChecked(imagesPanel, colorCompressionCheckBox))
+            {
+                // Flate (Zip) was added in PDF 1.2. Minor version 4 therefore selects Zip and
+                // minor version 1 selects Lzw.
+                if (GetPdfFormat().MinorVersionNumber >= 2)
+                {
+                    command.IndexedImagesCompression = PdfCompression.Zip;
+                }
+                else
+                {
+                    command.IndexedImagesCompression = PdfCompression.Lzw;
+                }
+            }
+            else
+            {
+                command.IndexedImagesCompression = PdfCompression.None;
+            }
+
+            //Grayscale images.
+            if (IsOptionChecked(imagesPanel, grayscaleCompressionCheckBox))
+            {
+                command.GrayscaleImagesCompression = (PdfCompression)grayscaleCompressionComboBox.SelectedItem;
+            }
+            else
+            {
+                command.GrayscaleImagesCompression = PdfCompression.None;
+            }
+            command.GrayscaleImagesCompressionSettings = moderateSettings;
+            if (IsOptionChecked(imagesPanel, grayscaleResolutionCheckBox))
+            {
+                command.GrayscaleImagesCompressionResolution = GetResolution(jpeg2000ResolutionUpDown);
+                command.GrayscaleImagesCompressionMinResolution = GetResolution(grayscaleMinResolutionUpDown);
+            }
+            else
+            {
+                command.GrayscaleImagesCompressionResolution = Resolution.Empty;
+                command.GrayscaleImagesCompressionMinResolution = Resolution.Empty;
+            }
+
+            //Bitonal images.
+            if (IsOptionChecked(imagesPanel, bitonalCompressionCheckBox))
+            {
+                command.BitonalImagesCompression = (PdfCompression)bitonalCompressionComboBox.SelectedItem;
+            }
+            else
+            {
+                command.BitonalImagesCompression = PdfCompression.None;
+            }
+            command.BitonalImagesCompressionSettings = jbig2Settings;
+            if (IsOptionChecked(imagesPanel, bitonalResolutionCheckBox))
+            {
+                command.BitonalImagesCompressionResolution = GetResolution(jpeg2000MaxResolutionUpDown);
+                command.BitonalImagesCompressionMinResolution = GetResolution(bitonalMinResolutionUpDown);
+            }
+            else
+            {
+                command.BitonalImagesCompressionResolution = Resolution.Empty;
+                command.BitonalImagesCompressionMinResolution = Resolution.Empty;
+            }
+
+            //Flate compression.
+            command.FlateCompressionLevel = 9;
+            command.RecompressFlateCompression = IsOptionChecked(flatePanel, recompressFlateCheckBox);
+            command.UseFlateInsteadLzwCompression = IsOptionChecked(flatePanel, flateInsteadLzwCheckBox);
+            command.UseFlateInsteadNoneCompression = IsOptionChecked(flatePanel, flateInsteadNoneCheckBox);
+
+            //Output stream.
+            command.PackDocument = true;
+            command.DocumentPackFormat = GetPdfFormat();
+            // The previous output stream is kept in tempStream instead of being dropped, and
+            // compressedStream gets a fresh MemoryStream for this run.
+            // CompressionWorker_RunWorkerCompleted disposes tempStream afterwards.
+            tempStream = compressedStream;
+            compressedStream = new MemoryStream();
+            command.DocumentPackOutputStream = compressedStream;
+
+            return command;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private PdfFormat GetPdfFormat()
+        {
+            // When formatGroupBox is disabled, the output keeps the source document's own format.
+            // sourceDocument must already be open.
+            PdfFormat format = sourceDocument.Format;
+            if (formatGroupBox.Enabled)
+            {
+                bool binaryFormat = sourceDocument.Format.BinaryFormat;
+                bool compressedXrefTable = sourceDocument.Format.CompressedCrossReferenceTable;
+                string version = (string)pdfVersionComboBox.SelectedItem;
+
+                // A disabled compressed-xref checkbox forces a plain cross-reference table. A
+                // disabled text-format checkbox instead keeps the source's binary setting.
+                if (compressedXrefCheckBox.Enabled)
+                {
+                    compressedXrefTable = compressedXrefCheckBox.Checked;
+                }
+                else
+                {
+                    compressedXrefTable = false;
+                }
+                if (textFormatCheckBox.Enabled)
+                {
+                    // A checked text format means a non-binary file.
+                    binaryFormat = !textFormatCheckBox.Checked;
+                }
+
+                format = new PdfFormat(version, compressedXrefTable, binaryFormat);
+            }
+            return format;
+        }
+
+        #endregion
+    }
+}
