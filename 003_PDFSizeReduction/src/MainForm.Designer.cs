@@ -139,6 +139,47 @@ namespace PDFSizeReduction
             this.settingsPanel = new System.Windows.Forms.Panel();
             this.operationPanel = new System.Windows.Forms.Panel();
             this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
+            this.documentTabPage = new System.Windows.Forms.TabPage();
+            this.documentPanel = new System.Windows.Forms.Panel();
+            this.imagesTabPage = new System.Windows.Forms.TabPage();
+            this.imagesPanel = new System.Windows.Forms.Panel();
+            this.maxInaccuracyLabel = new System.Windows.Forms.Label();
+            this.maxInaccuracyUpDown = new System.Windows.Forms.NumericUpDown();
+            this.flateTabPage = new System.Windows.Forms.TabPage();
+            this.flatePanel = new System.Windows.Forms.Panel();
+            this.formatGroupBox = new System.Windows.Forms.GroupBox();
+            this.compressedXrefCheckBox = new System.Windows.Forms.CheckBox();
+            this.textFormatCheckBox = new System.Windows.Forms.CheckBox();
+            this.fileNameModeComboBox = new System.Windows.Forms.ComboBox();
+            this.openOutputFolderCheckBox = new System.Windows.Forms.CheckBox();
+            this.fileButtonsPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.subsetFontsCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeThumbnailsCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeEmbeddedFilesCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeDocumentInformationCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeBookmarksCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeInvalidBookmarksCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeAnnotationsCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeInvalidLinksCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeUnusedPagesCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeUnusedNamesCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeUnusedNamedResourcesCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeDuplicateResourcesCheckBox = new System.Windows.Forms.CheckBox();
+            this.cleanupContentStreamsCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeInteractiveFormCheckBox = new System.Windows.Forms.CheckBox();
+            this.removeStructureTreeCheckBox = new System.Windows.Forms.CheckBox();
+            this.detectBlackWhiteCheckBox = new System.Windows.Forms.CheckBox();
+            this.detectGrayscaleCheckBox = new System.Windows.Forms.CheckBox();
+            this.detectBitonalCheckBox = new System.Windows.Forms.CheckBox();
+            this.detectIndexed8CheckBox = new System.Windows.Forms.CheckBox();
+            this.recompressFlateCheckBox = new System.Windows.Forms.CheckBox();
+            this.flateInsteadLzwCheckBox = new System.Windows.Forms.CheckBox();
+            this.flateInsteadNoneCheckBox = new System.Windows.Forms.CheckBox();
+            this.addFoldersButton = new System.Windows.Forms.Button();
+            this.folderTreeButton = new System.Windows.Forms.Button();
+            this.removeFileButton = new System.Windows.Forms.Button();
+            this.clearFilesButton = new System.Windows.Forms.Button();
+            this.openOutputFolderButton = new System.Windows.Forms.Button();
             this.spareProgressBarLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
             this.spareMainProcessLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
             this.startProcessLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
@@ -202,6 +243,7 @@ namespace PDFSizeReduction
             ((ISupportInitialize)(this.spareProgressBarLayoutItem)).BeginInit();
             ((ISupportInitialize)(this.spareMainProcessLayoutItem)).BeginInit();
             ((ISupportInitialize)(this.startProcessLayoutItem)).BeginInit();
+            ((ISupportInitialize)(this.maxInaccuracyUpDown)).BeginInit();
             this.SuspendLayout();
             // 
             // menuStrip
@@ -246,14 +288,14 @@ namespace PDFSizeReduction
             this.documentationMenuItem.Name = "documentationMenuItem";
             this.documentationMenuItem.Size = new Size(186, 22);
             this.documentationMenuItem.Text = "Documentation";
-            this.documentationMenuItem.Click += new EventHandler(this.OnWebsiteClick);
+            this.documentationMenuItem.Click += new EventHandler(this.EmptyHandler);
             // 
             // languageMenuItem
             // 
             this.languageMenuItem.Name = "languageMenuItem";
             this.languageMenuItem.Size = new Size(186, 22);
             this.languageMenuItem.Text = "Third Party Libraries";
-            this.languageMenuItem.Click += new EventHandler(this.OnHomepageClick);
+            this.languageMenuItem.Click += new EventHandler(this.EmptyHandler);
             // 
             // helpMenu
             // 
@@ -277,6 +319,9 @@ namespace PDFSizeReduction
             this.settingsTabControl.Controls.Add(this.invisibleTextTabPage);
             this.settingsTabControl.Controls.Add(this.metadataTabPage);
             this.settingsTabControl.Controls.Add(this.filesTabPage);
+            this.settingsTabControl.Controls.Add(this.documentTabPage);
+            this.settingsTabControl.Controls.Add(this.imagesTabPage);
+            this.settingsTabControl.Controls.Add(this.flateTabPage);
             this.settingsTabControl.Dock = DockStyle.Fill;
             this.settingsTabControl.Location = new Point(146, 0);
             this.settingsTabControl.Name = "settingsTabControl";
@@ -301,6 +346,7 @@ namespace PDFSizeReduction
             this.optimizationPanel.Controls.Add(this.downsampleGroupBox);
             this.optimizationPanel.Controls.Add(this.indexedGroupBox);
             this.optimizationPanel.Controls.Add(this.recompressGroupBox);
+            this.optimizationPanel.AutoScroll = true;
             this.optimizationPanel.Dock = DockStyle.Fill;
             this.optimizationPanel.Location = new Point(3, 3);
             this.optimizationPanel.Name = "optimizationPanel";
@@ -505,7 +551,7 @@ namespace PDFSizeReduction
             0,
             0,
             0});
-            this.jbig2ResolutionUpDown.ValueChanged += new EventHandler(this.OnJbig2ResolutionChanged);
+            this.jbig2ResolutionUpDown.ValueChanged += new EventHandler(this.jbig2ResolutionUpDown_ValueChanged);
             // 
             // downsampleSelectedButton
             // 
@@ -515,7 +561,7 @@ namespace PDFSizeReduction
             this.downsampleSelectedButton.TabIndex = 5;
             this.downsampleSelectedButton.Text = "Selected ↓";
             this.downsampleSelectedButton.UseVisualStyleBackColor = true;
-            this.downsampleSelectedButton.Click += new EventHandler(this.OnDownsampleSelectedClick);
+            this.downsampleSelectedButton.Click += new EventHandler(this.colorCompressionSettingsButton_Click);
             // 
             // downsampleEnabledCheckBox
             // 
@@ -643,7 +689,7 @@ namespace PDFSizeReduction
             0,
             0,
             0});
-            this.jpeg2000MaxResolutionUpDown.ValueChanged += new EventHandler(this.OnJpeg2000MaxResolutionChanged);
+            this.jpeg2000MaxResolutionUpDown.ValueChanged += new EventHandler(this.jpeg2000MaxResolutionUpDown_ValueChanged);
             // 
             // indexedSelectedButton
             // 
@@ -653,7 +699,7 @@ namespace PDFSizeReduction
             this.indexedSelectedButton.TabIndex = 5;
             this.indexedSelectedButton.Text = "Selected ↓";
             this.indexedSelectedButton.UseVisualStyleBackColor = true;
-            this.indexedSelectedButton.Click += new EventHandler(this.OnIndexedSelectedClick);
+            this.indexedSelectedButton.Click += new EventHandler(this.bitonalCompressionSettingsButton_Click);
             // 
             // indexedEnabledCheckBox
             // 
@@ -790,7 +836,7 @@ namespace PDFSizeReduction
             0,
             0,
             0});
-            this.jpeg2000ResolutionUpDown.ValueChanged += new EventHandler(this.OnJpeg2000ResolutionChanged);
+            this.jpeg2000ResolutionUpDown.ValueChanged += new EventHandler(this.jpeg2000ResolutionUpDown_ValueChanged);
             // 
             // recompressSelectedButton
             // 
@@ -800,7 +846,7 @@ namespace PDFSizeReduction
             this.recompressSelectedButton.TabIndex = 5;
             this.recompressSelectedButton.Text = "Selected ↓";
             this.recompressSelectedButton.UseVisualStyleBackColor = true;
-            this.recompressSelectedButton.Click += new EventHandler(this.OnRecompressSelectedClick);
+            this.recompressSelectedButton.Click += new EventHandler(this.grayscaleCompressionSettingsButton_Click);
             // 
             // recompressEnabledCheckBox
             // 
@@ -1122,6 +1168,9 @@ namespace PDFSizeReduction
             this.filesPanel.Controls.Add(this.filesLabel);
             this.filesPanel.Controls.Add(this.addSuffixCheckBox);
             this.filesPanel.Controls.Add(this.pdfVersionComboBox);
+            this.filesPanel.Controls.Add(this.formatGroupBox);
+            this.filesPanel.Controls.Add(this.fileNameModeComboBox);
+            this.filesPanel.Controls.Add(this.openOutputFolderCheckBox);
             this.filesPanel.Dock = DockStyle.Fill;
             this.filesPanel.Location = new Point(0, 0);
             this.filesPanel.Name = "filesPanel";
@@ -1176,7 +1225,7 @@ namespace PDFSizeReduction
             this.pdfVersionComboBox.Name = "pdfVersionComboBox";
             this.pdfVersionComboBox.Size = new Size(59, 20);
             this.pdfVersionComboBox.TabIndex = 14;
-            this.pdfVersionComboBox.SelectedIndexChanged += new EventHandler(this.OnPdfVersionChanged);
+            this.pdfVersionComboBox.SelectedIndexChanged += new EventHandler(this.pdfVersionComboBox_SelectedIndexChanged);
             // 
             // tabCheckList
             // 
@@ -1186,8 +1235,8 @@ namespace PDFSizeReduction
             this.tabCheckList.Name = "tabCheckList";
             this.tabCheckList.Size = new Size(146, 251);
             this.tabCheckList.TabIndex = 13;
-            this.tabCheckList.ItemCheck += new ItemCheckEventHandler(this.OnTabItemCheck);
-            this.tabCheckList.SelectedIndexChanged += new EventHandler(this.OnTabSelectedIndexChanged);
+            this.tabCheckList.ItemCheck += new ItemCheckEventHandler(this.tabCheckList_ItemCheck);
+            this.tabCheckList.SelectedIndexChanged += new EventHandler(this.tabCheckList_SelectedIndexChanged);
             // 
             // filesLayoutControl
             // 
@@ -1261,7 +1310,7 @@ namespace PDFSizeReduction
             this.addDirectoryButton.StyleController = this.filesLayoutControl;
             this.addDirectoryButton.TabIndex = 9;
             this.addDirectoryButton.Text = "Add Directory";
-            this.addDirectoryButton.Click += new EventHandler(this.OnAddDirectoryClick);
+            this.addDirectoryButton.Click += new EventHandler(this.addFolderButton_Click);
             // 
             // saveListButton
             // 
@@ -1283,7 +1332,7 @@ namespace PDFSizeReduction
             this.addFilesButton.StyleController = this.filesLayoutControl;
             this.addFilesButton.TabIndex = 7;
             this.addFilesButton.Text = "Add Files";
-            this.addFilesButton.Click += new EventHandler(this.OnAddFilesButtonClick);
+            this.addFilesButton.Click += new EventHandler(this.addFilesButton_Click);
             // 
             // filesListBox
             // 
@@ -1302,7 +1351,7 @@ namespace PDFSizeReduction
             this.selectFolderButton.StyleController = this.filesLayoutControl;
             this.selectFolderButton.TabIndex = 5;
             this.selectFolderButton.Text = "Select Folder";
-            this.selectFolderButton.Click += new EventHandler(this.OnSelectFolderClick);
+            this.selectFolderButton.Click += new EventHandler(this.destinationPathEdit_Click);
             // 
             // folderTextEdit
             // 
@@ -1503,7 +1552,7 @@ namespace PDFSizeReduction
             this.mainProcessButton.StyleController = this.progressLayoutControl;
             this.mainProcessButton.TabIndex = 35;
             this.mainProcessButton.Text = "Main Process";
-            this.mainProcessButton.Click += new EventHandler(this.OnMainProcessClick);
+            this.mainProcessButton.Click += new EventHandler(this.reportButton_Click);
             // 
             // startProcessButton
             // 
@@ -1515,7 +1564,7 @@ namespace PDFSizeReduction
             this.startProcessButton.StyleController = this.filesLayoutControl;
             this.startProcessButton.TabIndex = 4;
             this.startProcessButton.Text = "Start Process";
-            this.startProcessButton.Click += new EventHandler(this.OnStartProcessClick);
+            this.startProcessButton.Click += new EventHandler(this.compressButton_Click);
             // 
             // progressBarControl1
             // 
@@ -1656,12 +1705,440 @@ namespace PDFSizeReduction
             this.operationPanel.Size = new Size(827, 44);
             this.operationPanel.TabIndex = 40;
             // 
+            // documentTabPage
+            // 
+            this.documentTabPage.Controls.Add(this.documentPanel);
+            this.documentTabPage.Location = new Point(4, 22);
+            this.documentTabPage.Name = "documentTabPage";
+            this.documentTabPage.Size = new Size(673, 225);
+            this.documentTabPage.TabIndex = 4;
+            this.documentTabPage.Text = "Document";
+            this.documentTabPage.UseVisualStyleBackColor = true;
+            // 
+            // documentPanel
+            // 
+            this.documentPanel.Controls.Add(this.subsetFontsCheckBox);
+            this.documentPanel.Controls.Add(this.removeThumbnailsCheckBox);
+            this.documentPanel.Controls.Add(this.removeEmbeddedFilesCheckBox);
+            this.documentPanel.Controls.Add(this.removeDocumentInformationCheckBox);
+            this.documentPanel.Controls.Add(this.removeBookmarksCheckBox);
+            this.documentPanel.Controls.Add(this.removeInvalidBookmarksCheckBox);
+            this.documentPanel.Controls.Add(this.removeAnnotationsCheckBox);
+            this.documentPanel.Controls.Add(this.removeInvalidLinksCheckBox);
+            this.documentPanel.Controls.Add(this.removeUnusedPagesCheckBox);
+            this.documentPanel.Controls.Add(this.removeUnusedNamesCheckBox);
+            this.documentPanel.Controls.Add(this.removeUnusedNamedResourcesCheckBox);
+            this.documentPanel.Controls.Add(this.removeDuplicateResourcesCheckBox);
+            this.documentPanel.Controls.Add(this.cleanupContentStreamsCheckBox);
+            this.documentPanel.Controls.Add(this.removeInteractiveFormCheckBox);
+            this.documentPanel.Controls.Add(this.removeStructureTreeCheckBox);
+            this.documentPanel.Dock = DockStyle.Fill;
+            this.documentPanel.Location = new Point(0, 0);
+            this.documentPanel.Name = "documentPanel";
+            this.documentPanel.Size = new Size(673, 225);
+            this.documentPanel.TabIndex = 0;
+            // 
+            // subsetFontsCheckBox
+            // 
+            this.subsetFontsCheckBox.AutoSize = true;
+            this.subsetFontsCheckBox.Location = new Point(10, 10);
+            this.subsetFontsCheckBox.Name = "subsetFontsCheckBox";
+            this.subsetFontsCheckBox.Size = new Size(240, 16);
+            this.subsetFontsCheckBox.Text = "Subset fonts";
+            this.subsetFontsCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeThumbnailsCheckBox
+            // 
+            this.removeThumbnailsCheckBox.AutoSize = true;
+            this.removeThumbnailsCheckBox.Checked = true;
+            this.removeThumbnailsCheckBox.CheckState = CheckState.Checked;
+            this.removeThumbnailsCheckBox.Location = new Point(10, 33);
+            this.removeThumbnailsCheckBox.Name = "removeThumbnailsCheckBox";
+            this.removeThumbnailsCheckBox.Size = new Size(240, 16);
+            this.removeThumbnailsCheckBox.Text = "Remove embedded thumbnails";
+            this.removeThumbnailsCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeEmbeddedFilesCheckBox
+            // 
+            this.removeEmbeddedFilesCheckBox.AutoSize = true;
+            this.removeEmbeddedFilesCheckBox.Location = new Point(10, 56);
+            this.removeEmbeddedFilesCheckBox.Name = "removeEmbeddedFilesCheckBox";
+            this.removeEmbeddedFilesCheckBox.Size = new Size(240, 16);
+            this.removeEmbeddedFilesCheckBox.Text = "Remove embedded files";
+            this.removeEmbeddedFilesCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeDocumentInformationCheckBox
+            // 
+            this.removeDocumentInformationCheckBox.AutoSize = true;
+            this.removeDocumentInformationCheckBox.Location = new Point(10, 79);
+            this.removeDocumentInformationCheckBox.Name = "removeDocumentInformationCheckBox";
+            this.removeDocumentInformationCheckBox.Size = new Size(240, 16);
+            this.removeDocumentInformationCheckBox.Text = "Remove document information";
+            this.removeDocumentInformationCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeBookmarksCheckBox
+            // 
+            this.removeBookmarksCheckBox.AutoSize = true;
+            this.removeBookmarksCheckBox.Location = new Point(10, 102);
+            this.removeBookmarksCheckBox.Name = "removeBookmarksCheckBox";
+            this.removeBookmarksCheckBox.Size = new Size(240, 16);
+            this.removeBookmarksCheckBox.Text = "Remove bookmarks";
+            this.removeBookmarksCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeInvalidBookmarksCheckBox
+            // 
+            this.removeInvalidBookmarksCheckBox.AutoSize = true;
+            this.removeInvalidBookmarksCheckBox.Checked = true;
+            this.removeInvalidBookmarksCheckBox.CheckState = CheckState.Checked;
+            this.removeInvalidBookmarksCheckBox.Location = new Point(10, 125);
+            this.removeInvalidBookmarksCheckBox.Name = "removeInvalidBookmarksCheckBox";
+            this.removeInvalidBookmarksCheckBox.Size = new Size(240, 16);
+            this.removeInvalidBookmarksCheckBox.Text = "Remove invalid bookmarks";
+            this.removeInvalidBookmarksCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeAnnotationsCheckBox
+            // 
+            this.removeAnnotationsCheckBox.AutoSize = true;
+            this.removeAnnotationsCheckBox.Location = new Point(10, 148);
+            this.removeAnnotationsCheckBox.Name = "removeAnnotationsCheckBox";
+            this.removeAnnotationsCheckBox.Size = new Size(240, 16);
+            this.removeAnnotationsCheckBox.Text = "Remove annotations";
+            this.removeAnnotationsCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeInvalidLinksCheckBox
+            // 
+            this.removeInvalidLinksCheckBox.AutoSize = true;
+            this.removeInvalidLinksCheckBox.Checked = true;
+            this.removeInvalidLinksCheckBox.CheckState = CheckState.Checked;
+            this.removeInvalidLinksCheckBox.Location = new Point(10, 171);
+            this.removeInvalidLinksCheckBox.Name = "removeInvalidLinksCheckBox";
+            this.removeInvalidLinksCheckBox.Size = new Size(240, 16);
+            this.removeInvalidLinksCheckBox.Text = "Remove invalid links";
+            this.removeInvalidLinksCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeUnusedPagesCheckBox
+            // 
+            this.removeUnusedPagesCheckBox.AutoSize = true;
+            this.removeUnusedPagesCheckBox.Location = new Point(250, 10);
+            this.removeUnusedPagesCheckBox.Name = "removeUnusedPagesCheckBox";
+            this.removeUnusedPagesCheckBox.Size = new Size(240, 16);
+            this.removeUnusedPagesCheckBox.Text = "Remove unused pages";
+            this.removeUnusedPagesCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeUnusedNamesCheckBox
+            // 
+            this.removeUnusedNamesCheckBox.AutoSize = true;
+            this.removeUnusedNamesCheckBox.Checked = true;
+            this.removeUnusedNamesCheckBox.CheckState = CheckState.Checked;
+            this.removeUnusedNamesCheckBox.Location = new Point(250, 33);
+            this.removeUnusedNamesCheckBox.Name = "removeUnusedNamesCheckBox";
+            this.removeUnusedNamesCheckBox.Size = new Size(240, 16);
+            this.removeUnusedNamesCheckBox.Text = "Remove unused names";
+            this.removeUnusedNamesCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeUnusedNamedResourcesCheckBox
+            // 
+            this.removeUnusedNamedResourcesCheckBox.AutoSize = true;
+            this.removeUnusedNamedResourcesCheckBox.Checked = true;
+            this.removeUnusedNamedResourcesCheckBox.CheckState = CheckState.Checked;
+            this.removeUnusedNamedResourcesCheckBox.Location = new Point(250, 56);
+            this.removeUnusedNamedResourcesCheckBox.Name = "removeUnusedNamedResourcesCheckBox";
+            this.removeUnusedNamedResourcesCheckBox.Size = new Size(240, 16);
+            this.removeUnusedNamedResourcesCheckBox.Text = "Remove unused named resources";
+            this.removeUnusedNamedResourcesCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeDuplicateResourcesCheckBox
+            // 
+            this.removeDuplicateResourcesCheckBox.AutoSize = true;
+            this.removeDuplicateResourcesCheckBox.Checked = true;
+            this.removeDuplicateResourcesCheckBox.CheckState = CheckState.Checked;
+            this.removeDuplicateResourcesCheckBox.Location = new Point(250, 79);
+            this.removeDuplicateResourcesCheckBox.Name = "removeDuplicateResourcesCheckBox";
+            this.removeDuplicateResourcesCheckBox.Size = new Size(240, 16);
+            this.removeDuplicateResourcesCheckBox.Text = "Remove duplicate resources";
+            this.removeDuplicateResourcesCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // cleanupContentStreamsCheckBox
+            // 
+            this.cleanupContentStreamsCheckBox.AutoSize = true;
+            this.cleanupContentStreamsCheckBox.Checked = true;
+            this.cleanupContentStreamsCheckBox.CheckState = CheckState.Checked;
+            this.cleanupContentStreamsCheckBox.Location = new Point(250, 102);
+            this.cleanupContentStreamsCheckBox.Name = "cleanupContentStreamsCheckBox";
+            this.cleanupContentStreamsCheckBox.Size = new Size(240, 16);
+            this.cleanupContentStreamsCheckBox.Text = "Clean up content streams";
+            this.cleanupContentStreamsCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeInteractiveFormCheckBox
+            // 
+            this.removeInteractiveFormCheckBox.AutoSize = true;
+            this.removeInteractiveFormCheckBox.Location = new Point(250, 125);
+            this.removeInteractiveFormCheckBox.Name = "removeInteractiveFormCheckBox";
+            this.removeInteractiveFormCheckBox.Size = new Size(240, 16);
+            this.removeInteractiveFormCheckBox.Text = "Remove interactive form";
+            this.removeInteractiveFormCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // removeStructureTreeCheckBox
+            // 
+            this.removeStructureTreeCheckBox.AutoSize = true;
+            this.removeStructureTreeCheckBox.Location = new Point(250, 148);
+            this.removeStructureTreeCheckBox.Name = "removeStructureTreeCheckBox";
+            this.removeStructureTreeCheckBox.Size = new Size(240, 16);
+            this.removeStructureTreeCheckBox.Text = "Remove structure tree";
+            this.removeStructureTreeCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // imagesTabPage
+            // 
+            this.imagesTabPage.Controls.Add(this.imagesPanel);
+            this.imagesTabPage.Location = new Point(4, 22);
+            this.imagesTabPage.Name = "imagesTabPage";
+            this.imagesTabPage.Size = new Size(673, 225);
+            this.imagesTabPage.TabIndex = 5;
+            this.imagesTabPage.Text = "Images";
+            this.imagesTabPage.UseVisualStyleBackColor = true;
+            // 
+            // imagesPanel
+            // 
+            this.imagesPanel.Controls.Add(this.detectBlackWhiteCheckBox);
+            this.imagesPanel.Controls.Add(this.detectGrayscaleCheckBox);
+            this.imagesPanel.Controls.Add(this.detectBitonalCheckBox);
+            this.imagesPanel.Controls.Add(this.detectIndexed8CheckBox);
+            this.imagesPanel.Controls.Add(this.maxInaccuracyLabel);
+            this.imagesPanel.Controls.Add(this.maxInaccuracyUpDown);
+            this.imagesPanel.Dock = DockStyle.Fill;
+            this.imagesPanel.Location = new Point(0, 0);
+            this.imagesPanel.Name = "imagesPanel";
+            this.imagesPanel.Size = new Size(673, 225);
+            this.imagesPanel.TabIndex = 0;
+            // 
+            // detectBlackWhiteCheckBox
+            // 
+            this.detectBlackWhiteCheckBox.AutoSize = true;
+            this.detectBlackWhiteCheckBox.Checked = true;
+            this.detectBlackWhiteCheckBox.CheckState = CheckState.Checked;
+            this.detectBlackWhiteCheckBox.Location = new Point(10, 10);
+            this.detectBlackWhiteCheckBox.Name = "detectBlackWhiteCheckBox";
+            this.detectBlackWhiteCheckBox.Size = new Size(240, 16);
+            this.detectBlackWhiteCheckBox.Text = "Detect black-white images";
+            this.detectBlackWhiteCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // detectGrayscaleCheckBox
+            // 
+            this.detectGrayscaleCheckBox.AutoSize = true;
+            this.detectGrayscaleCheckBox.Checked = true;
+            this.detectGrayscaleCheckBox.CheckState = CheckState.Checked;
+            this.detectGrayscaleCheckBox.Location = new Point(10, 33);
+            this.detectGrayscaleCheckBox.Name = "detectGrayscaleCheckBox";
+            this.detectGrayscaleCheckBox.Size = new Size(240, 16);
+            this.detectGrayscaleCheckBox.Text = "Detect grayscale images";
+            this.detectGrayscaleCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // detectBitonalCheckBox
+            // 
+            this.detectBitonalCheckBox.AutoSize = true;
+            this.detectBitonalCheckBox.Checked = true;
+            this.detectBitonalCheckBox.CheckState = CheckState.Checked;
+            this.detectBitonalCheckBox.Location = new Point(10, 56);
+            this.detectBitonalCheckBox.Name = "detectBitonalCheckBox";
+            this.detectBitonalCheckBox.Size = new Size(240, 16);
+            this.detectBitonalCheckBox.Text = "Detect bitonal images";
+            this.detectBitonalCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // detectIndexed8CheckBox
+            // 
+            this.detectIndexed8CheckBox.AutoSize = true;
+            this.detectIndexed8CheckBox.Checked = true;
+            this.detectIndexed8CheckBox.CheckState = CheckState.Checked;
+            this.detectIndexed8CheckBox.Location = new Point(10, 79);
+            this.detectIndexed8CheckBox.Name = "detectIndexed8CheckBox";
+            this.detectIndexed8CheckBox.Size = new Size(240, 16);
+            this.detectIndexed8CheckBox.Text = "Detect indexed 8-bit images";
+            this.detectIndexed8CheckBox.UseVisualStyleBackColor = true;
+            // 
+            // maxInaccuracyLabel
+            // 
+            this.maxInaccuracyLabel.AutoSize = true;
+            this.maxInaccuracyLabel.Location = new Point(10, 107);
+            this.maxInaccuracyLabel.Name = "maxInaccuracyLabel";
+            this.maxInaccuracyLabel.Size = new Size(150, 12);
+            this.maxInaccuracyLabel.TabIndex = 4;
+            this.maxInaccuracyLabel.Text = "Max inaccuracy of detection (%)";
+            // 
+            // maxInaccuracyUpDown
+            // 
+            this.maxInaccuracyUpDown.DecimalPlaces = 1;
+            this.maxInaccuracyUpDown.Location = new Point(220, 104);
+            this.maxInaccuracyUpDown.Name = "maxInaccuracyUpDown";
+            this.maxInaccuracyUpDown.Size = new Size(75, 21);
+            this.maxInaccuracyUpDown.TabIndex = 5;
+            // 
+            // flateTabPage
+            // 
+            this.flateTabPage.Controls.Add(this.flatePanel);
+            this.flateTabPage.Location = new Point(4, 22);
+            this.flateTabPage.Name = "flateTabPage";
+            this.flateTabPage.Size = new Size(673, 225);
+            this.flateTabPage.TabIndex = 6;
+            this.flateTabPage.Text = "Flate";
+            this.flateTabPage.UseVisualStyleBackColor = true;
+            // 
+            // flatePanel
+            // 
+            this.flatePanel.Controls.Add(this.recompressFlateCheckBox);
+            this.flatePanel.Controls.Add(this.flateInsteadLzwCheckBox);
+            this.flatePanel.Controls.Add(this.flateInsteadNoneCheckBox);
+            this.flatePanel.Dock = DockStyle.Fill;
+            this.flatePanel.Location = new Point(0, 0);
+            this.flatePanel.Name = "flatePanel";
+            this.flatePanel.Size = new Size(673, 225);
+            this.flatePanel.TabIndex = 0;
+            // 
+            // recompressFlateCheckBox
+            // 
+            this.recompressFlateCheckBox.AutoSize = true;
+            this.recompressFlateCheckBox.Checked = true;
+            this.recompressFlateCheckBox.CheckState = CheckState.Checked;
+            this.recompressFlateCheckBox.Location = new Point(10, 10);
+            this.recompressFlateCheckBox.Name = "recompressFlateCheckBox";
+            this.recompressFlateCheckBox.Size = new Size(240, 16);
+            this.recompressFlateCheckBox.Text = "Recompress Flate streams";
+            this.recompressFlateCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // flateInsteadLzwCheckBox
+            // 
+            this.flateInsteadLzwCheckBox.AutoSize = true;
+            this.flateInsteadLzwCheckBox.Checked = true;
+            this.flateInsteadLzwCheckBox.CheckState = CheckState.Checked;
+            this.flateInsteadLzwCheckBox.Location = new Point(10, 33);
+            this.flateInsteadLzwCheckBox.Name = "flateInsteadLzwCheckBox";
+            this.flateInsteadLzwCheckBox.Size = new Size(240, 16);
+            this.flateInsteadLzwCheckBox.Text = "Use Flate instead of LZW";
+            this.flateInsteadLzwCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // flateInsteadNoneCheckBox
+            // 
+            this.flateInsteadNoneCheckBox.AutoSize = true;
+            this.flateInsteadNoneCheckBox.Checked = true;
+            this.flateInsteadNoneCheckBox.CheckState = CheckState.Checked;
+            this.flateInsteadNoneCheckBox.Location = new Point(10, 56);
+            this.flateInsteadNoneCheckBox.Name = "flateInsteadNoneCheckBox";
+            this.flateInsteadNoneCheckBox.Size = new Size(240, 16);
+            this.flateInsteadNoneCheckBox.Text = "Use Flate for uncompressed streams";
+            this.flateInsteadNoneCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // formatGroupBox
+            // 
+            this.formatGroupBox.Controls.Add(this.compressedXrefCheckBox);
+            this.formatGroupBox.Controls.Add(this.textFormatCheckBox);
+            this.formatGroupBox.Location = new Point(14, 85);
+            this.formatGroupBox.Name = "formatGroupBox";
+            this.formatGroupBox.Size = new Size(420, 45);
+            this.formatGroupBox.TabIndex = 16;
+            this.formatGroupBox.TabStop = false;
+            this.formatGroupBox.Text = "Format";
+            // 
+            // compressedXrefCheckBox
+            // 
+            this.compressedXrefCheckBox.AutoSize = true;
+            this.compressedXrefCheckBox.Location = new Point(10, 18);
+            this.compressedXrefCheckBox.Name = "compressedXrefCheckBox";
+            this.compressedXrefCheckBox.Size = new Size(220, 16);
+            this.compressedXrefCheckBox.Text = "Compressed cross-reference table";
+            this.compressedXrefCheckBox.UseVisualStyleBackColor = true;
+            this.compressedXrefCheckBox.CheckedChanged += new EventHandler(this.OnSettingChanged);
+            // 
+            // textFormatCheckBox
+            // 
+            this.textFormatCheckBox.AutoSize = true;
+            this.textFormatCheckBox.Location = new Point(240, 18);
+            this.textFormatCheckBox.Name = "textFormatCheckBox";
+            this.textFormatCheckBox.Size = new Size(120, 16);
+            this.textFormatCheckBox.Text = "Text format";
+            this.textFormatCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // fileNameModeComboBox
+            // 
+            this.fileNameModeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.fileNameModeComboBox.FormattingEnabled = true;
+            this.fileNameModeComboBox.Location = new Point(14, 138);
+            this.fileNameModeComboBox.Name = "fileNameModeComboBox";
+            this.fileNameModeComboBox.Size = new Size(300, 20);
+            this.fileNameModeComboBox.TabIndex = 17;
+            // 
+            // openOutputFolderCheckBox
+            // 
+            this.openOutputFolderCheckBox.AutoSize = true;
+            this.openOutputFolderCheckBox.Location = new Point(14, 166);
+            this.openOutputFolderCheckBox.Name = "openOutputFolderCheckBox";
+            this.openOutputFolderCheckBox.Size = new Size(300, 16);
+            this.openOutputFolderCheckBox.Text = "Open the output folder after the process";
+            this.openOutputFolderCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // fileButtonsPanel
+            // 
+            this.fileButtonsPanel.Controls.Add(this.addFoldersButton);
+            this.fileButtonsPanel.Controls.Add(this.folderTreeButton);
+            this.fileButtonsPanel.Controls.Add(this.removeFileButton);
+            this.fileButtonsPanel.Controls.Add(this.clearFilesButton);
+            this.fileButtonsPanel.Controls.Add(this.openOutputFolderButton);
+            this.fileButtonsPanel.Dock = DockStyle.Top;
+            this.fileButtonsPanel.Location = new Point(0, 299);
+            this.fileButtonsPanel.Name = "fileButtonsPanel";
+            this.fileButtonsPanel.Size = new Size(827, 30);
+            this.fileButtonsPanel.TabIndex = 43;
+            // 
+            // addFoldersButton
+            // 
+            this.addFoldersButton.Name = "addFoldersButton";
+            this.addFoldersButton.Size = new Size(130, 23);
+            this.addFoldersButton.TabIndex = 0;
+            this.addFoldersButton.Text = "Add Folders";
+            this.addFoldersButton.UseVisualStyleBackColor = true;
+            this.addFoldersButton.Click += new EventHandler(this.addFoldersButton_Click);
+            // 
+            // folderTreeButton
+            // 
+            this.folderTreeButton.Name = "folderTreeButton";
+            this.folderTreeButton.Size = new Size(130, 23);
+            this.folderTreeButton.TabIndex = 1;
+            this.folderTreeButton.Text = "Folder Tree";
+            this.folderTreeButton.UseVisualStyleBackColor = true;
+            this.folderTreeButton.Click += new EventHandler(this.folderTreeButton_Click);
+            // 
+            // removeFileButton
+            // 
+            this.removeFileButton.Name = "removeFileButton";
+            this.removeFileButton.Size = new Size(130, 23);
+            this.removeFileButton.TabIndex = 2;
+            this.removeFileButton.Text = "Remove";
+            this.removeFileButton.UseVisualStyleBackColor = true;
+            this.removeFileButton.Click += new EventHandler(this.removeFileButton_Click);
+            // 
+            // clearFilesButton
+            // 
+            this.clearFilesButton.Name = "clearFilesButton";
+            this.clearFilesButton.Size = new Size(130, 23);
+            this.clearFilesButton.TabIndex = 3;
+            this.clearFilesButton.Text = "Clear";
+            this.clearFilesButton.UseVisualStyleBackColor = true;
+            this.clearFilesButton.Click += new EventHandler(this.clearFilesButton_Click);
+            // 
+            // openOutputFolderButton
+            // 
+            this.openOutputFolderButton.Enabled = false;
+            this.openOutputFolderButton.Name = "openOutputFolderButton";
+            this.openOutputFolderButton.Size = new Size(130, 23);
+            this.openOutputFolderButton.TabIndex = 4;
+            this.openOutputFolderButton.Text = "Open Output Folder";
+            this.openOutputFolderButton.UseVisualStyleBackColor = true;
+            this.openOutputFolderButton.Click += new EventHandler(this.openOutputFolderButton_Click);
+            // 
             // backgroundWorker
             // 
             this.backgroundWorker.WorkerReportsProgress = true;
             this.backgroundWorker.WorkerSupportsCancellation = true;
-            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.OnDoWork);
-            this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OnWorkCompleted);
+            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.CompressionWorker_DoWork);
+            this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.CompressionWorker_RunWorkerCompleted);
             // 
             // spareProgressBarLayoutItem
             // 
@@ -1694,10 +2171,11 @@ namespace PDFSizeReduction
             // 
             this.AutoScaleDimensions = new SizeF(7F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(827, 856);
+            this.ClientSize = new Size(827, 886);
             this.Controls.Add(this.progressLayoutControl);
             this.Controls.Add(this.settingsPanel);
             this.Controls.Add(this.operationPanel);
+            this.Controls.Add(this.fileButtonsPanel);
             this.Controls.Add(this.filesLayoutControl);
             this.Controls.Add(this.menuStrip);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
@@ -1705,8 +2183,8 @@ namespace PDFSizeReduction
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "PDFSizeReduction";
-            this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
-            this.Load += new EventHandler(this.OnAddFilesClick);
+            this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
+            this.Load += new EventHandler(this.MainForm_Load);
             this.Shown += new EventHandler(this.OnBrowserLoad);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
@@ -1777,9 +2255,181 @@ namespace PDFSizeReduction
             ((ISupportInitialize)(this.spareProgressBarLayoutItem)).EndInit();
             ((ISupportInitialize)(this.spareMainProcessLayoutItem)).EndInit();
             ((ISupportInitialize)(this.startProcessLayoutItem)).EndInit();
+            ((ISupportInitialize)(this.maxInaccuracyUpDown)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
+
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem fileMenu;
+        private System.Windows.Forms.ToolStripMenuItem openMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem documentationMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpMenu;
+        private System.Windows.Forms.OpenFileDialog sourceFileDialog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private System.Windows.Forms.TabControl settingsTabControl;
+        private System.Windows.Forms.TabPage optimizationTabPage;
+        private System.Windows.Forms.Panel optimizationPanel;
+        private System.Windows.Forms.GroupBox procedureGroupBox;
+        private System.Windows.Forms.CheckBox fontsOptimizationBeforeCheckBox;
+        private System.Windows.Forms.GroupBox fontsGroupBox;
+        private System.Windows.Forms.Label fontsResolutionLabel;
+        private System.Windows.Forms.NumericUpDown fontsResolutionUpDown;
+        private System.Windows.Forms.CheckBox optimizeBeforeCheckBox;
+        private System.Windows.Forms.CheckBox removeUnusedCheckBox;
+        private System.Windows.Forms.CheckBox showPreviewCheckBox;
+        private System.Windows.Forms.GroupBox downsampleGroupBox;
+        private System.Windows.Forms.TextBox logTextBox;
+        private System.Windows.Forms.Label downsampleHeightLabel;
+        private System.Windows.Forms.NumericUpDown downsampleHeightUpDown;
+        private System.Windows.Forms.Label downsampleWidthLabel;
+        private System.Windows.Forms.NumericUpDown jbig2ResolutionUpDown;
+        private System.Windows.Forms.Button downsampleSelectedButton;
+        private System.Windows.Forms.CheckBox downsampleEnabledCheckBox;
+        private System.Windows.Forms.ComboBox downsampleComboBox;
+        private System.Windows.Forms.CheckBox downsampleCheckBox;
+        private System.Windows.Forms.GroupBox indexedGroupBox;
+        private System.Windows.Forms.Label indexedHeightLabel;
+        private System.Windows.Forms.NumericUpDown indexedHeightUpDown;
+        private System.Windows.Forms.Label indexedWidthLabel;
+        private System.Windows.Forms.NumericUpDown jpeg2000MaxResolutionUpDown;
+        private System.Windows.Forms.Button indexedSelectedButton;
+        private System.Windows.Forms.CheckBox indexedEnabledCheckBox;
+        private System.Windows.Forms.ComboBox indexedComboBox;
+        private System.Windows.Forms.CheckBox indexedCompressCheckBox;
+        private System.Windows.Forms.GroupBox recompressGroupBox;
+        private System.Windows.Forms.ProgressBar progressBar;
+        private System.Windows.Forms.Label recompressHeightLabel;
+        private System.Windows.Forms.NumericUpDown recompressHeightUpDown;
+        private System.Windows.Forms.Label recompressWidthLabel;
+        private System.Windows.Forms.NumericUpDown jpeg2000ResolutionUpDown;
+        private System.Windows.Forms.Button recompressSelectedButton;
+        private System.Windows.Forms.CheckBox recompressEnabledCheckBox;
+        private System.Windows.Forms.ComboBox recompressComboBox;
+        private System.Windows.Forms.CheckBox recompressDownsampleCheckBox;
+        private System.Windows.Forms.TabPage invisibleTextTabPage;
+        private System.Windows.Forms.Panel invisibleTextPanel;
+        private System.Windows.Forms.CheckBox removeTextLayersCheckBox;
+        private System.Windows.Forms.CheckBox addRecognizedTextCheckBox;
+        private System.Windows.Forms.CheckBox removeInvisibleTextCheckBox;
+        private System.Windows.Forms.TabPage metadataTabPage;
+        private System.Windows.Forms.Panel metadataPanel;
+        private System.Windows.Forms.CheckBox producerSetCheckBox;
+        private System.Windows.Forms.CheckBox subjectSetCheckBox;
+        private System.Windows.Forms.CheckBox producerEmptyCheckBox;
+        private System.Windows.Forms.CheckBox subjectEmptyCheckBox;
+        private System.Windows.Forms.CheckBox titleFileNameCheckBox;
+        private System.Windows.Forms.CheckBox creatorEmptyCheckBox;
+        private System.Windows.Forms.CheckBox keywordsEmptyCheckBox;
+        private System.Windows.Forms.CheckBox authorEmptyCheckBox;
+        internal System.Windows.Forms.CheckBox removeMetadataCheckBox;
+        private System.Windows.Forms.CheckBox dateEmptyCheckBox;
+        private System.Windows.Forms.CheckBox creatorSetCheckBox;
+        private System.Windows.Forms.CheckBox dateSetCheckBox;
+        private System.Windows.Forms.CheckBox modifiedEmptyCheckBox;
+        private System.Windows.Forms.CheckBox modifiedNowCheckBox;
+        private System.Windows.Forms.CheckBox authorSetCheckBox;
+        private System.Windows.Forms.CheckBox keywordsSetCheckBox;
+        private System.Windows.Forms.TabPage filesTabPage;
+        private System.Windows.Forms.Panel filesPanel;
+        private System.Windows.Forms.Label pdfVersionLabel;
+        private System.Windows.Forms.CheckBox copyAfterDeleteCheckBox;
+        private System.Windows.Forms.Label filesLabel;
+        private System.Windows.Forms.CheckBox addSuffixCheckBox;
+        private System.Windows.Forms.ComboBox pdfVersionComboBox;
+        private System.Windows.Forms.CheckedListBox tabCheckList;
+        private DevExpress.XtraLayout.LayoutControl filesLayoutControl;
+        private DevExpress.XtraEditors.SimpleButton moveUpButton;
+        private DevExpress.XtraEditors.SimpleButton moveDownButton;
+        private DevExpress.XtraEditors.CheckEdit allFilesCheckEdit;
+        private DevExpress.XtraEditors.SimpleButton saveCopyButton;
+        private DevExpress.XtraEditors.SimpleButton addDirectoryButton;
+        private DevExpress.XtraEditors.SimpleButton saveListButton;
+        private DevExpress.XtraEditors.SimpleButton addFilesButton;
+        private DevExpress.XtraEditors.ListBoxControl filesListBox;
+        private DevExpress.XtraEditors.SimpleButton selectFolderButton;
+        private DevExpress.XtraEditors.TextEdit folderTextEdit;
+        private DevExpress.XtraLayout.LayoutControlGroup filesLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem folderLayoutItem;
+        private DevExpress.XtraLayout.EmptySpaceItem filesEmptySpaceItem;
+        private DevExpress.XtraLayout.LayoutControlItem selectFolderLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem filesListLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem addFilesLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem saveListLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem addDirectoryLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem saveCopyLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem allFilesLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem moveDownLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem moveUpLayoutItem;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
+        private DevExpress.XtraEditors.ListBoxControl messagesListBox;
+        private DevExpress.XtraLayout.LayoutControl progressLayoutControl;
+        private System.Windows.Forms.WebBrowser browserView;
+        internal DevExpress.XtraEditors.LabelControl lblProgress_Message;
+        private DevExpress.XtraEditors.SimpleButton cancelButton;
+        private DevExpress.XtraEditors.SimpleButton mainProcessButton;
+        private DevExpress.XtraEditors.SimpleButton startProcessButton;
+        internal DevExpress.XtraEditors.ProgressBarControl progressBarControl1;
+        private DevExpress.XtraLayout.LayoutControlGroup progressLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem progressBarLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem messagesLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem mainProcessLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem cancelLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem progressMessageLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem browserLayoutItem;
+        private DevExpress.XtraEditors.RadioGroup operationRadioGroup;
+        private DevExpress.XtraLayout.LayoutControl operationLayoutControl;
+        private DevExpress.XtraLayout.LayoutControlGroup operationLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem operationLayoutItem;
+        private System.Windows.Forms.Panel settingsPanel;
+        private System.Windows.Forms.Panel operationPanel;
+        private System.ComponentModel.BackgroundWorker backgroundWorker;
+        private System.Windows.Forms.TabPage documentTabPage;
+        private System.Windows.Forms.Panel documentPanel;
+        private System.Windows.Forms.TabPage imagesTabPage;
+        private System.Windows.Forms.Panel imagesPanel;
+        private System.Windows.Forms.Label maxInaccuracyLabel;
+        private System.Windows.Forms.NumericUpDown maxInaccuracyUpDown;
+        private System.Windows.Forms.TabPage flateTabPage;
+        private System.Windows.Forms.Panel flatePanel;
+        private System.Windows.Forms.GroupBox formatGroupBox;
+        private System.Windows.Forms.CheckBox compressedXrefCheckBox;
+        private System.Windows.Forms.CheckBox textFormatCheckBox;
+        private System.Windows.Forms.ComboBox fileNameModeComboBox;
+        private System.Windows.Forms.CheckBox openOutputFolderCheckBox;
+        private System.Windows.Forms.FlowLayoutPanel fileButtonsPanel;
+        private System.Windows.Forms.CheckBox subsetFontsCheckBox;
+        private System.Windows.Forms.CheckBox removeThumbnailsCheckBox;
+        private System.Windows.Forms.CheckBox removeEmbeddedFilesCheckBox;
+        private System.Windows.Forms.CheckBox removeDocumentInformationCheckBox;
+        private System.Windows.Forms.CheckBox removeBookmarksCheckBox;
+        private System.Windows.Forms.CheckBox removeInvalidBookmarksCheckBox;
+        private System.Windows.Forms.CheckBox removeAnnotationsCheckBox;
+        private System.Windows.Forms.CheckBox removeInvalidLinksCheckBox;
+        private System.Windows.Forms.CheckBox removeUnusedPagesCheckBox;
+        private System.Windows.Forms.CheckBox removeUnusedNamesCheckBox;
+        private System.Windows.Forms.CheckBox removeUnusedNamedResourcesCheckBox;
+        private System.Windows.Forms.CheckBox removeDuplicateResourcesCheckBox;
+        private System.Windows.Forms.CheckBox cleanupContentStreamsCheckBox;
+        private System.Windows.Forms.CheckBox removeInteractiveFormCheckBox;
+        private System.Windows.Forms.CheckBox removeStructureTreeCheckBox;
+        private System.Windows.Forms.CheckBox detectBlackWhiteCheckBox;
+        private System.Windows.Forms.CheckBox detectGrayscaleCheckBox;
+        private System.Windows.Forms.CheckBox detectBitonalCheckBox;
+        private System.Windows.Forms.CheckBox detectIndexed8CheckBox;
+        private System.Windows.Forms.CheckBox recompressFlateCheckBox;
+        private System.Windows.Forms.CheckBox flateInsteadLzwCheckBox;
+        private System.Windows.Forms.CheckBox flateInsteadNoneCheckBox;
+        private System.Windows.Forms.Button addFoldersButton;
+        private System.Windows.Forms.Button folderTreeButton;
+        private System.Windows.Forms.Button removeFileButton;
+        private System.Windows.Forms.Button clearFilesButton;
+        private System.Windows.Forms.Button openOutputFolderButton;
+        private DevExpress.XtraLayout.LayoutControlItem spareProgressBarLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem spareMainProcessLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem startProcessLayoutItem;
     }
 }

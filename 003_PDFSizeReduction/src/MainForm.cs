@@ -27,6 +27,81 @@ namespace PDFSizeReduction
     /// </summary>
     public partial class MainForm : Form
     {
+        #region Fields
+
+        /// <summary>The source files, mirrored by filesListBox.</summary>
+        public List<string> _SrcPDF_PathFilename;
+        /// <summary>The outputs of the files that were compressed in the last run.</summary>
+        private List<string> _DestPDF_PathFilename;
+        /// <summary>Indices in _SrcPDF_PathFilename of the files that failed in the last run.</summary>
+        private List<int> _OpenErrorOriPDF_Index;
+        /// <summary>The output folder.</summary>
+        internal string _DestPDF_Path;
+
+        private Compress.Compress_Verfy verifier;
+        private FolderMultiSelectDialog folderBrowser;
+        private PdfCompressionSettings aggressiveSettings;
+        private PdfCompressionSettings moderateSettings;
+        private PdfCompressionSettings jbig2Settings;
+
+        private PdfDocument sourceDocument;
+        private long sourceStreamLength;
+        private PdfDocumentCompressorCommand compressorCommand;
+        private Stream compressedStream;
+        private Stream tempStream;
+        private long compressedLength;
+
+        #endregion
+
+        public MainForm()
+        {
+            InitializeComponent();
+
+            _SrcPDF_PathFilename = new List<string>();
+            _DestPDF_PathFilename = new List<string>();
+            _OpenErrorOriPDF_Index = new List<int>();
+            verifier = new Compress.Compress_Verfy();
+            folderBrowser = new FolderMultiSelectDialog();
+            aggressiveSettings = new PdfCompressionSettings();
+            aggressiveSettings.JpegSettings.Quality = 50;
+            moderateSettings = new PdfCompressionSettings();
+            moderateSettings.JpegSettings.Quality = 75;
+            jbig2Settings = new PdfCompressionSettings();
+
+            Program_Setting_IO settingIO = new Program_Setting_IO();
+            settingIO.Process_FolderFile();
+            if (!DataFolderExists())
+            {
+                settingIO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
+            }
+
+            InitializeFolderBrowser();
+            EnableSourceListDragDrop();
+            EnableFormDragDrop();
+            sourceFileDialog.Multiselect = true;
+
+            foreach (TabPage tabPage in settingsTabControl.TabPages)
+            {
+                tabCheckList.Items.Add(tabPage.Text, true);
+            }
+            foreach (PdfCompression compression in new[] { PdfCompression.Jpeg, PdfCompression.Jpeg2000, PdfCompression.Zip })
+            {
+                downsampleComboBox.Items.Add(compression);
+                recompressComboBox.Items.Add(compression);
+            }
+            indexedComboBox.Items.Add(PdfCompression.Jbig2);
+            indexedComboBox.Items.Add(PdfCompression.Zip);
+            downsampleComboBox.SelectedIndex = 0;
+            recompressComboBox.SelectedIndex = 0;
+            indexedComboBox.SelectedIndex = 0;
+            pdfVersionComboBox.Items.AddRange(new object[] { "1.0", "1.1", "1.2", "1.3", "1.4", "1.5", "1.6", "1.7" });
+            pdfVersionComboBox.SelectedItem = "1.4";
+            fileNameModeComboBox.Items.Add("Keep the file name");
+            fileNameModeComboBox.Items.Add("Add '_PdfSizeReduction' to the file name");
+            fileNameModeComboBox.SelectedIndex = 0;
+            UpdateUI();
+        }
+
         #region Methods
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,21 +142,21 @@ namespace PDFSizeReduction
         private void colorCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             // aggressiveSettings is the instance used for color images at line 620.
-            ShowEncoderSettings(aggressiveSettings, (PdfCompression)colorCompressionComboBox.SelectedItem);
+            ShowEncoderSettings(aggressiveSettings, (PdfCompression)downsampleComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void grayscaleCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             // moderateSettings is the instance used for grayscale images at line 658.
-            ShowEncoderSettings(moderateSettings, (PdfCompression)grayscaleCompressionComboBox.SelectedItem);
+            ShowEncoderSettings(moderateSettings, (PdfCompression)recompressComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void bitonalCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             // jbig2Settings is the instance used for bitonal images at line 679.
-            ShowEncoderSettings(jbig2Settings, (PdfCompression)bitonalCompressionComboBox.SelectedItem);
+            ShowEncoderSettings(jbig2Settings, (PdfCompression)indexedComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,21 +206,21 @@ namespace PDFSizeReduction
             // This tracks the color target resolution at 1.25 times. For example, 200 gives 250,
             // and 150 gives 187.5, which Math.Round takes to the even 188. NumericUpDown.Value
             // throws if the result is outside Minimum to Maximum.
-            colorMinResolutionUpDown.Value = (int)Math.Round((double)((int)jbig2ResolutionUpDown.Value * 1.25));
+            downsampleHeightUpDown.Value = (int)Math.Round((double)((int)jbig2ResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void jpeg2000ResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the grayscale target resolution at the same 1.25 ratio.
-            grayscaleMinResolutionUpDown.Value = (int)Math.Round((double)((int)jpeg2000ResolutionUpDown.Value * 1.25));
+            recompressHeightUpDown.Value = (int)Math.Round((double)((int)jpeg2000ResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void jpeg2000MaxResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the bitonal target resolution at the same 1.25 ratio.
-            bitonalMinResolutionUpDown.Value = (int)Math.Round((double)((int)jpeg2000MaxResolutionUpDown.Value * 1.25));
+            indexedHeightUpDown.Value = (int)Math.Round((double)((int)jpeg2000MaxResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,7 +235,7 @@ namespace PDFSizeReduction
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 _DestPDF_Path = folderBrowserDialog.SelectedPath;
-                ((Control)destinationPathEdit).Text = _DestPDF_Path;
+                ((Control)folderTextEdit).Text = _DestPDF_Path;
             }
         }
 
@@ -229,26 +304,26 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void removeFileButton_Click(object sender, EventArgs e)
         {
-            if (sourceListBox.Items.Count <= 0)
+            if (filesListBox.Items.Count <= 0)
             {
                 return;
             }
-            int selectedIndex = sourceListBox.SelectedIndex;
+            int selectedIndex = filesListBox.SelectedIndex;
 
             //Remove the pdf file selected in the file list.
             _SrcPDF_PathFilename.RemoveAt(selectedIndex);
             Output_SrcPDF_PathFilename_ToListbox();
 
             //Auto Select
-            if (selectedIndex >= sourceListBox.Items.Count)
+            if (selectedIndex >= filesListBox.Items.Count)
             {
                 // After the last item is removed this selects the new last one. On an empty list
                 // Count - 1 is -1, which clears the selection.
-                sourceListBox.SelectedIndex = sourceListBox.Items.Count - 1;
+                filesListBox.SelectedIndex = filesListBox.Items.Count - 1;
             }
             else
             {
-                sourceListBox.SelectedIndex = selectedIndex;
+                filesListBox.SelectedIndex = selectedIndex;
             }
         }
 
@@ -263,23 +338,23 @@ namespace PDFSizeReduction
         private void compressButton_Click(object sender, EventArgs e)
         {
             // The check reads the edit's text, not _DestPDF_Path.
-            if (destinationPathEdit.Text == "")
+            if (folderTextEdit.Text == "")
             {
                 System.Windows.Forms.MessageBox.Show(StringTable.Lookup.hsXfo2dyj5(7916), StringTable.Lookup.hsXfo2dyj5(8016), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 addFilesButton.Select();
                 return;
             }
-            if (sourceListBox.Items.Count <= 0)
+            if (filesListBox.Items.Count <= 0)
             {
                 System.Windows.Forms.MessageBox.Show(StringTable.Lookup.hsXfo2dyj5(8024), StringTable.Lookup.hsXfo2dyj5(8016), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                addFolderButton.Select();
+                addDirectoryButton.Select();
                 return;
             }
             string saved_pdf_pathfilename = "";
             bool succeeded = false;
 
             // These lists are cleared so that they describe only this run.
-            resultListBox.Items.Clear();
+            messagesListBox.Items.Clear();
             _DestPDF_PathFilename.Clear();
             _OpenErrorOriPDF_Index.Clear();
 
@@ -324,7 +399,11 @@ namespace PDFSizeReduction
 
                     // This must follow the compressedLength capture above, because
                     // CreateCompressorCommand replaces compressedStream with a new empty stream.
+                    // The lock is lifted while the options are read: IsOptionChecked reads
+                    // Enabled, which a disabled settingsTabControl turns off for every option.
+                    settingsTabControl.Enabled = true;
                     compressorCommand = CreateCompressorCommand();
+                    settingsTabControl.Enabled = false;
 
                     RunCompression();
 
@@ -350,17 +429,13 @@ namespace PDFSizeReduction
 
                 if (succeeded)
                 {
-                    resultListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8100) + saved_pdf_pathfilename);
+                    messagesListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8100) + saved_pdf_pathfilename);
                 }
                 else if (!succeeded)
                 {
-                    resultListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8128) + saved_pdf_pathfilename);
+                    messagesListBox.Items.Add(StringTable.Lookup.hsXfo2dyj5(8128) + saved_pdf_pathfilename);
                 }
             }
-
-            //Verify compress level.
-            verifier.Detect_Files_ForVerifyCompress(_SrcPDF_PathFilename, _DestPDF_PathFilename);
-            verifier.Do_VerifyCompress(this);
 
             //Open the output folder if requested.
             if (openOutputFolderCheckBox.CheckState == CheckState.Checked)
@@ -377,7 +452,7 @@ namespace PDFSizeReduction
             }
 
             //Complete the task.
-            reportButton.Enabled = true;
+            mainProcessButton.Enabled = true;
             openOutputFolderButton.Enabled = true;
 
             tabCheckList.Enabled = true;
@@ -385,11 +460,19 @@ namespace PDFSizeReduction
 
             lblProgress_Message.Enabled = false;
 
-            // When no file succeeded, failed sources stay in the list and no report is opened.
+            // When no file succeeded, failed sources stay in the list and neither the verify pass
+            // nor the report runs. Failed sources are removed first, so that the verify pass pairs
+            // each source with its own output.
             if (_DestPDF_PathFilename.Count > 0)
             {
                 RemoveFailedSourceFiles();
-                this.reportButton.PerformClick();
+                Output_SrcPDF_PathFilename_ToListbox();
+
+                //Verify compress level.
+                verifier.Detect_Files_ForVerifyCompress(_SrcPDF_PathFilename, _DestPDF_PathFilename);
+                verifier.Do_VerifyCompress(this);
+
+                this.mainProcessButton.PerformClick();
             }
         }
 
@@ -502,9 +585,9 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void EnableSourceListDragDrop()
         {
-            this.sourceListBox.AllowDrop = true;
-            this.sourceListBox.DragEnter += new DragEventHandler(this.OnSourceDragEnter);
-            this.sourceListBox.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
+            this.filesListBox.AllowDrop = true;
+            this.filesListBox.DragEnter += new DragEventHandler(this.OnSourceDragEnter);
+            this.filesListBox.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -526,12 +609,12 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Output_SrcPDF_PathFilename_ToListbox()
         {
-            sourceListBox.Items.Clear();
+            filesListBox.Items.Clear();
             for (int i = 0; i < _SrcPDF_PathFilename.Count; i++)
             {
                 // Listbox indexes mirror _SrcPDF_PathFilename, and removeFileButton_Click relies
                 // on that.
-                sourceListBox.Items.Add(_SrcPDF_PathFilename[i]);
+                filesListBox.Items.Add(_SrcPDF_PathFilename[i]);
             }
         }
 
@@ -665,19 +748,19 @@ namespace PDFSizeReduction
             command.ColorDepthDetectionMaxInaccuracy = (float)maxInaccuracyUpDown.Value;
 
             //Color images.
-            if (IsOptionChecked(imagesPanel, colorCompressionCheckBox))
+            if (IsOptionChecked(imagesPanel, downsampleEnabledCheckBox))
             {
-                command.ColorImagesCompression = (PdfCompression)colorCompressionComboBox.SelectedItem;
+                command.ColorImagesCompression = (PdfCompression)downsampleComboBox.SelectedItem;
             }
             else
             {
                 command.ColorImagesCompression = PdfCompression.None;
             }
             command.ColorImagesCompressionSettings = aggressiveSettings;
-            if (IsOptionChecked(imagesPanel, colorResolutionCheckBox))
+            if (IsOptionChecked(imagesPanel, downsampleCheckBox))
             {
                 command.ColorImagesCompressionResolution = GetResolution(jbig2ResolutionUpDown);
-                command.ColorImagesCompressionMinResolution = GetResolution(colorMinResolutionUpDown);
+                command.ColorImagesCompressionMinResolution = GetResolution(downsampleHeightUpDown);
             }
             else
             {
@@ -686,7 +769,7 @@ namespace PDFSizeReduction
             }
 
             //Indexed images.
-            if (IsOptionChecked(imagesPanel, colorResolutionCheckBox) || IsOptionChecked(imagesPanel, colorCompressionCheckBox))
+            if (IsOptionChecked(imagesPanel, downsampleCheckBox) || IsOptionChecked(imagesPanel, downsampleEnabledCheckBox))
             {
                 // Flate (Zip) was added in PDF 1.2. Minor version 4 therefore selects Zip and
                 // minor version 1 selects Lzw.
@@ -705,19 +788,19 @@ namespace PDFSizeReduction
             }
 
             //Grayscale images.
-            if (IsOptionChecked(imagesPanel, grayscaleCompressionCheckBox))
+            if (IsOptionChecked(imagesPanel, recompressEnabledCheckBox))
             {
-                command.GrayscaleImagesCompression = (PdfCompression)grayscaleCompressionComboBox.SelectedItem;
+                command.GrayscaleImagesCompression = (PdfCompression)recompressComboBox.SelectedItem;
             }
             else
             {
                 command.GrayscaleImagesCompression = PdfCompression.None;
             }
             command.GrayscaleImagesCompressionSettings = moderateSettings;
-            if (IsOptionChecked(imagesPanel, grayscaleResolutionCheckBox))
+            if (IsOptionChecked(imagesPanel, recompressDownsampleCheckBox))
             {
                 command.GrayscaleImagesCompressionResolution = GetResolution(jpeg2000ResolutionUpDown);
-                command.GrayscaleImagesCompressionMinResolution = GetResolution(grayscaleMinResolutionUpDown);
+                command.GrayscaleImagesCompressionMinResolution = GetResolution(recompressHeightUpDown);
             }
             else
             {
@@ -726,19 +809,19 @@ namespace PDFSizeReduction
             }
 
             //Bitonal images.
-            if (IsOptionChecked(imagesPanel, bitonalCompressionCheckBox))
+            if (IsOptionChecked(imagesPanel, indexedEnabledCheckBox))
             {
-                command.BitonalImagesCompression = (PdfCompression)bitonalCompressionComboBox.SelectedItem;
+                command.BitonalImagesCompression = (PdfCompression)indexedComboBox.SelectedItem;
             }
             else
             {
                 command.BitonalImagesCompression = PdfCompression.None;
             }
             command.BitonalImagesCompressionSettings = jbig2Settings;
-            if (IsOptionChecked(imagesPanel, bitonalResolutionCheckBox))
+            if (IsOptionChecked(imagesPanel, indexedCompressCheckBox))
             {
                 command.BitonalImagesCompressionResolution = GetResolution(jpeg2000MaxResolutionUpDown);
-                command.BitonalImagesCompressionMinResolution = GetResolution(bitonalMinResolutionUpDown);
+                command.BitonalImagesCompressionMinResolution = GetResolution(indexedHeightUpDown);
             }
             else
             {
@@ -796,6 +879,230 @@ namespace PDFSizeReduction
                 format = new PdfFormat(version, compressedXrefTable, binaryFormat);
             }
             return format;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OpenDocument(string path)
+        {
+            sourceDocument = new PdfDocument(path, true);
+            sourceStreamLength = new FileInfo(path).Length;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CloseDocument()
+        {
+            // The output of the previous file is dropped too, so that the next file is measured
+            // against its own length.
+            if (sourceDocument != null)
+            {
+                sourceDocument.Dispose();
+                sourceDocument = null;
+            }
+            if (compressedStream != null)
+            {
+                compressedStream.Dispose();
+                compressedStream = null;
+            }
+        }
+
+        /// <summary>
+        /// Runs compressorCommand on the background worker and waits, handling the window's
+        /// messages, until its completion handler has run.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RunCompression()
+        {
+            cancelButton.Enabled = true;
+            backgroundWorker.RunWorkerAsync();
+            while (backgroundWorker.IsBusy)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SaveDocument(string path)
+        {
+            if (compressedStream == null || compressedStream.Length == 0)
+            {
+                throw new InvalidOperationException("The document was not compressed.");
+            }
+            compressedStream.Position = 0;
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                compressedStream.CopyTo(file);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddLogMessage(string message)
+        {
+            logTextBox.AppendText(message + Environment.NewLine);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ResetButtons()
+        {
+            cancelButton.Enabled = false;
+        }
+
+        /// <summary>Enables the controls that depend on the settings and the file list.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateUI()
+        {
+            downsampleSelectedButton.Enabled = downsampleComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(downsampleEnabledCheckBox, downsampleComboBox));
+            recompressSelectedButton.Enabled = recompressComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(recompressEnabledCheckBox, recompressComboBox));
+            indexedSelectedButton.Enabled = indexedComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(indexedEnabledCheckBox, indexedComboBox));
+            jbig2ResolutionUpDown.Enabled = downsampleCheckBox.Checked;
+            downsampleHeightUpDown.Enabled = downsampleCheckBox.Checked;
+            jpeg2000ResolutionUpDown.Enabled = recompressDownsampleCheckBox.Checked;
+            recompressHeightUpDown.Enabled = recompressDownsampleCheckBox.Checked;
+            jpeg2000MaxResolutionUpDown.Enabled = indexedCompressCheckBox.Checked;
+            indexedHeightUpDown.Enabled = indexedCompressCheckBox.Checked;
+            cancelButton.Enabled = backgroundWorker.IsBusy;
+            if (pdfVersionComboBox.SelectedItem != null)
+            {
+                UpdateFormatControls(new PdfFormat((string)pdfVersionComboBox.SelectedItem));
+            }
+        }
+
+        /// <summary>
+        /// A compressed cross-reference table needs PDF 1.5 or later, and it makes a file binary,
+        /// so text format is offered only without it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateFormatControls(PdfFormat format)
+        {
+            compressedXrefCheckBox.Enabled = format.MinorVersionNumber >= 5;
+            textFormatCheckBox.Enabled = !(compressedXrefCheckBox.Enabled && compressedXrefCheckBox.Checked);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSourceDragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.Copy;
+            }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSourceDragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            foreach (string file in files)
+            {
+                if (Is_TransformableFile(file))
+                {
+                    _SrcPDF_PathFilename.Add(file);
+                }
+            }
+            Output_SrcPDF_PathFilename_ToListbox();
+            UpdateUI();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSettingChanged(object sender, EventArgs e)
+        {
+            UpdateUI();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            UpdateUI();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnBrowserLoad(object sender, EventArgs e)
+        {
+            // Every link of the embedded browser goes through OnBrowserBeforeNavigate.
+            browserView.Navigating += delegate (object s, WebBrowserNavigatingEventArgs args)
+            {
+                object postData = null;
+                bool cancel = false;
+                OnBrowserBeforeNavigate(args.Url.ToString(), 0, args.TargetFrameName, ref postData, "", ref cancel);
+                args.Cancel = cancel;
+            };
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnExitClick(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnAboutClick(object sender, EventArgs e)
+        {
+            System.Windows.Forms.MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, helpMenu.Text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnMoveUpClick(object sender, EventArgs e)
+        {
+            MoveSelectedFile(-1);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnMoveDownClick(object sender, EventArgs e)
+        {
+            MoveSelectedFile(1);
+        }
+
+        /// <summary>Moves the selected source file by the offset and keeps it selected.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void MoveSelectedFile(int offset)
+        {
+            int index = filesListBox.SelectedIndex;
+            int target = index + offset;
+            if (index < 0 || target < 0 || target >= _SrcPDF_PathFilename.Count)
+            {
+                return;
+            }
+            string file = _SrcPDF_PathFilename[index];
+            _SrcPDF_PathFilename.RemoveAt(index);
+            _SrcPDF_PathFilename.Insert(target, file);
+            Output_SrcPDF_PathFilename_ToListbox();
+            filesListBox.SelectedIndex = target;
+        }
+
+        /// <summary>Copies the listed files into a chosen folder.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSaveCopyClick(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            foreach (string file in _SrcPDF_PathFilename)
+            {
+                File.Copy(file, System.IO.Path.Combine(folderBrowserDialog.SelectedPath, System.IO.Path.GetFileName(file)), true);
+            }
+        }
+
+        /// <summary>Writes the list of files, one path a line, to a chosen file.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSaveListClick(object sender, EventArgs e)
+        {
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                File.WriteAllLines(saveFileDialog.FileName, _SrcPDF_PathFilename);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            if (backgroundWorker.IsBusy)
+            {
+                backgroundWorker.CancelAsync();
+            }
         }
 
         #endregion

@@ -120,11 +120,10 @@ namespace PDFSizeReduction.Data
             bool mode_3 = Process_WritableFolder_MyDocuments_Forced();
             bool mode_4 = Process_WritableFolder_TempDrive_Forced();
 
-            // The D: probe is checked first, yet the path chosen on its success is the C: folder,
-            // not the D: one.
+            // The D: probe is checked first, and on its success the D: folder is chosen.
             if (mode_1)
             {
-                Program_Settings.Basic_DataFolder_Path = "C:\\PDFSizeReduction";
+                Program_Settings.Basic_DataFolder_Path = "D:\\PDFSizeReduction";
                 // Each branch wipes all test folders after choosing, so the chosen data folder is
                 // left absent; it must be created again before it is written to.
                 Delete_WritbleTest_FolderFile();

@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using Vintasoft.Imaging.Utils;
+
+namespace PDFSizeReduction
+{
+    /// <summary>Shows the compressor's progress in a text box and a progress bar.</summary>
+    public class ActionProgressHandler : IActionProgressHandler
+    {
+        private readonly TextBox logTextBox;
+        private readonly ProgressBar progressBar;
+
+        public ActionProgressHandler(TextBox logTextBox, ProgressBar progressBar)
+        {
+            this.logTextBox = logTextBox;
+            this.progressBar = progressBar;
+        }
+
+        /// <summary>Called from the worker thread; the controls are changed on their own thread.</summary>
+        public void OnProgress(string actionName, int progress)
+        {
+            Action show = delegate
+            {
+                progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, progress));
+                logTextBox.Text = actionName + " " + progress + "%";
+            };
+            if (progressBar.IsHandleCreated && progressBar.InvokeRequired)
+            {
+                progressBar.Invoke(show);
+            }
+            else
+            {
+                show();
+            }
+        }
+    }
+}
