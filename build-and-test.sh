@@ -4,5 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build PDF.sln -c Debug
 RUNNER="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)"
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+# A display number with neither a lock nor a socket left by an earlier server.
+n=90
+while [ -e "/tmp/.X$n-lock" ] || [ -e "/tmp/.X11-unix/X$n" ]; do n=$((n + 1)); done
+MONO_IOMAP=all xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
   mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll -noshadow
