@@ -2,7 +2,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using PdfiumViewer;
 using PDF_Viewer2;
 using 심플PDF뷰어.Data;
-using 심플PDF뷰어.Etc_1;
+using 스마트PDF뷰어.Etc_1;
 using 심플PDF뷰어.Etc_1.Search_Text;
 using System;
 using System.Diagnostics;
@@ -19,7 +19,7 @@ namespace 심플PDF뷰어
     public partial class MainWindow : Window
     {
         userPDFViewer _pdfViewer1;
-        public Data.Program_Setting_IO __ProgramSettings_IO = new Data.Program_Setting_IO();
+        public PDFSizeReduction.Data.Program_Setting_IO __ProgramSettings_IO = new PDFSizeReduction.Data.Program_Setting_IO();
         private string pdfFilePath;
         private string OpenFile_Arg;
         private Int32 _Curr_Zoompercent = 0;
