@@ -8,4 +8,5 @@ RUNNER="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.
 n=90
 while [ -e "/tmp/.X$n-lock" ] || [ -e "/tmp/.X11-unix/X$n" ]; do n=$((n + 1)); done
 MONO_IOMAP=all xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
-  mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll -noshadow
+  mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll \
+  tests/SmartPDFViewer.Tests/bin/Debug/net48/SmartPDFViewer.Tests.dll -noshadow

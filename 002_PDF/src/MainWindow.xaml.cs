@@ -13,6 +13,7 @@ using System.Windows.Navigation;
 using 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2;
 using 스마트PDF뷰어.Conversion.PDF_Extract_Image;
 using 스마트PDF뷰어.Conversion.PDF_to_Image;
+using 스마트PDF뷰어.Conversion.Word_to_PDF;
 using 스마트PDF뷰어.Etc_1;
 using 스마트PDF뷰어.Etc_1.Update;
 namespace 스마트PDF뷰어
@@ -116,6 +117,11 @@ wndP.ShowDialog();
 private void MenuImageToPdf_Click(object sender, RoutedEventArgs e)
 {
 wndImagetoPDF wndW = new wndImagetoPDF(this);
+wndW.ShowDialog();
+}
+private void MenuWordToPdf_Click(object sender, RoutedEventArgs e)
+{
+wndWordToPDF wndW = new wndWordToPDF();
 wndW.ShowDialog();
 }
 private void MenuOpenLink1_Click(object sender, RoutedEventArgs e)

@@ -18,6 +18,8 @@ using PdfSharp.Fonts;
 using PdfStandIn;
 using Sharp = PdfSharp.Pdf;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Syncfusion.PdfViewer.WPF")]
+
 namespace Syncfusion.Licensing
 {
     public static class SyncfusionLicenseProvider
@@ -199,6 +201,13 @@ namespace Syncfusion.Pdf.Parsing
         public PdfLoadedPageCollection Pages
         {
             get { return new PdfLoadedPageCollection(this); }
+        }
+
+        /// <summary>A page's size in points.</summary>
+        internal SizeF PageSize(int index)
+        {
+            Sharp.PdfPage page = Document.Pages[index];
+            return new SizeF((float)page.Width.Point, (float)page.Height.Point);
         }
 
         public PdfCompressionOptions CompressionOptions { get; set; }

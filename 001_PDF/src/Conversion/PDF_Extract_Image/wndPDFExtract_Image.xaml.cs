@@ -18,7 +18,7 @@ using Vintasoft.Imaging.Pdf.Tree;
 using Vintasoft.Imaging.Pdf.Tree.Annotations;
 using Vintasoft.Imaging.Utils;
 
-namespace 심플PDF뷰어.Conversion.PDF_Extract_Image
+namespace 스마트PDF뷰어.Conversion.PDF_Extract_Image
 {
     /// <summary>
     /// Interaction logic for wndPDFExtract_Image.xaml

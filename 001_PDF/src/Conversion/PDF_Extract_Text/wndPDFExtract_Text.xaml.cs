@@ -23,7 +23,7 @@ using System.ComponentModel;
 using System.Windows.Ink;
 using System.Windows.Threading;
 
-namespace 심플PDF뷰어.Conversion.PDF_Extract_Text
+namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
 {
     public partial class wndPDFExtract_Text : Window
     {

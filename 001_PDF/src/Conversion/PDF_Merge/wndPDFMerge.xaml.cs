@@ -8,7 +8,7 @@ using Vintasoft.Imaging;
 using Vintasoft.Imaging.Pdf;
 using System.Collections.Generic;
 
-namespace 심플PDF뷰어.Conversion.PDF_Merge
+namespace 스마트PDF뷰어.Conversion.PDF_Merge
 {
     /// <summary>
     /// wndPDFMerge.xaml에 대한 상호 작용 논리

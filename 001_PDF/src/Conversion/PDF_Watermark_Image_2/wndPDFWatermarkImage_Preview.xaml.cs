@@ -7,10 +7,11 @@ using Syncfusion.Pdf.Parsing;
 using Syncfusion.Pdf.Graphics;
 using System.IO;
 using System.Drawing;
-using 심플PDF뷰어.Data;
-using 심플PDF뷰어.Utils_Common;
+using 스마트PDF뷰어.Data;
+using 스마트PDF뷰어.Utils_Common;
+using zhmundf0MLO6rnmSPh;
 
-namespace 심플PDF뷰어.Conversion.PDF_Watermark_Image_2
+namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 {
     public partial class wndPDFWatermarkImage_Preview : Window
     {
@@ -42,7 +43,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Image_2
             Boolean isPreviewPDF = false;
             Boolean isExtionPDF = false;
 
-            DirectoryInfo di = new DirectoryInfo(Program_Settings.Basic_DataFolder_Path);
+            DirectoryInfo di = new DirectoryInfo(Program_Setting.Basic_DataFolder_Path);
             foreach (FileInfo fi in di.GetFiles())
             {
                 string filename = fi.Name;
@@ -74,7 +75,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Image_2
             // The name joins the data folder, a resource prefix, the base name of the settings
             // preview path, the running index and the extension. With index 3 it ends in "3" plus
             // the extension, and the next call uses 4.
-            _PreviewPDF_PathFilename = Program_Settings.Basic_DataFolder_Path + ResourceUnpacker.DecryptResourceString(3064) + Path.GetFileNameWithoutExtension(Program_Settings._PreviewPDF_PathFilename) + MainWindow._PreviewFile_Index.ToString() + ResourceUnpacker.DecryptResourceString(3026);
+            _PreviewPDF_PathFilename = Program_Setting.Basic_DataFolder_Path + ResourceUnpacker.DecryptResourceString(3064) + Path.GetFileNameWithoutExtension(Program_Setting._PreviewPDF_PathFilename) + MainWindow._PreviewFile_Index.ToString() + ResourceUnpacker.DecryptResourceString(3026);
             doc.Save(_PreviewPDF_PathFilename);
             doc.Close(true);
 

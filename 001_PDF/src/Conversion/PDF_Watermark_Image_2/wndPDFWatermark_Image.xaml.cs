@@ -16,7 +16,7 @@ using Syncfusion.Pdf.Graphics;
 
 
 
-namespace 심플PDF뷰어.Conversion.PDF_Watermark_Image_2
+namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 {
     /// <summary>
     /// Interaction logic for wndPDFWatermark_Image.xaml
@@ -776,7 +776,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Image_2
             // This deletes every file in the data folder whose name contains both "Preview_" and
             // ".pdf"; a file that can't be deleted, for example one held open by the viewer, is
             // left in place.
-            System.IO.DirectoryInfo di = new DirectoryInfo(심플PDF뷰어.Data.Program_Settings.Basic_DataFolder_Path);
+            System.IO.DirectoryInfo di = new DirectoryInfo(스마트PDF뷰어.Data.Program_Setting.Basic_DataFolder_Path);
             foreach (var files in di.GetFiles())
             {
                 string szFilename = files.Name;

@@ -15,7 +15,7 @@ using Syncfusion.Pdf.Parsing;
 using Syncfusion.Pdf.Graphics;
 
 
-namespace 심플PDF뷰어.Conversion.PDF_Watermark_Text
+namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
 {
     /// <summary>
     /// PDFWatermark_Text.xaml에 대한 상호 작용 논리
@@ -612,7 +612,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Text
             bool _flag_fileName1 = false;
             bool _flag_fileName2 = false;
 
-            DirectoryInfo dir_Basic_Folder = new DirectoryInfo(Data.Program_Settings.Basic_DataFolder_Path); // 생성대상 Data 상위 폴더
+            DirectoryInfo dir_Basic_Folder = new DirectoryInfo(Data.Program_Setting.Basic_DataFolder_Path); // 생성대상 Data 상위 폴더
 
             foreach (FileInfo file in dir_Basic_Folder.GetFiles())
             {

@@ -6,7 +6,7 @@ using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Parsing;
 
-namespace 심플PDF뷰어.Conversion.PDF_Watermark_Text
+namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
 {
     public partial class wndPDFWatermarkText_Preview : Window
     {
@@ -41,7 +41,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Text
         {
             bool solid_check = false;
             bool pdf_check = false;
-            DirectoryInfo info = new DirectoryInfo(Data.Program_Settings.Basic_DataFolder_Path);
+            DirectoryInfo info = new DirectoryInfo(Data.Program_Setting.Basic_DataFolder_Path);
             foreach (FileInfo file in info.GetFiles())
             {
                 string file_Name = file.Name;
@@ -77,7 +77,7 @@ namespace 심플PDF뷰어.Conversion.PDF_Watermark_Text
             // The preview index is appended so each preview gets a new file name. For example,
             // index 3 gives the settings file's base name followed by "3.pdf" in the data folder,
             // so a file still held by the viewer is not overwritten.
-            _PreviewPDF_PathFilename = Data.Program_Settings.Basic_DataFolder_Path + @"\" + Path.GetFileNameWithoutExtension(Data.Program_Settings._PreviewPDF_PathFilename) + main_window._PreviewFile_Index.ToString() + @".pdf";
+            _PreviewPDF_PathFilename = Data.Program_Setting.Basic_DataFolder_Path + @"\" + Path.GetFileNameWithoutExtension(Data.Program_Setting._PreviewPDF_PathFilename) + main_window._PreviewFile_Index.ToString() + @".pdf";
             document.Save(_PreviewPDF_PathFilename);
             document.Close(true);
 

@@ -8,7 +8,7 @@ using System.IO;
 using System.Windows.Threading;
 using System.Drawing;
 
-namespace 심플PDF뷰어.Conversion.PDF_to_Image
+namespace 스마트PDF뷰어.Conversion.PDF_to_Image
 { 
     public partial class wndImagetoPDF : Window
     {

@@ -17,7 +17,7 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using PdfiumViewer;
 
-namespace 심플PDF뷰어.Conversion.PDF_to_Image
+namespace 스마트PDF뷰어.Conversion.PDF_to_Image
 {
 	/// <summary>
 	/// Interaction logic for wndPDFtoImage.xaml
