@@ -4,15 +4,13 @@
 // System.Drawing decodes and encodes images. The Register* licence calls are accepted and grant
 // nothing.
 //
-// PdfDocumentCompressorCommand carries out: the Remove* options for thumbnails, embedded files,
-// metadata, document information, bookmarks, annotations, links without a target, the interactive
-// form and the structure tree; JPEG recompression of colour and grayscale images at the quality of
-// their settings, downsampled to ...Resolution when above ...MinResolution; Flate for indexed and
-// other images when asked; FlateCompressionLevel, RecompressFlateCompression and UseFlateInstead*.
-// Accepted without effect, since no served package or System.Drawing can carry them out here:
-// SubsetFonts, RemoveInvalidBookmarks, RemoveUnusedPages, RemoveUnusedNames,
-// RemoveUnusedNamedResources, RemoveDuplicateResources, CleanupContentStreams, the Detect* options
-// with ColorDepthDetectionMaxInaccuracy, JPEG 2000, JBIG2 and LZW encoding, and the
+// PdfDocumentCompressorCommand carries out every Remove* option (RemoveUnusedPages through the
+// packing itself, which writes only the objects that the document reaches), CleanupContentStreams,
+// the Detect* options with ColorDepthDetectionMaxInaccuracy (as a percentage of the colour range),
+// JPEG recompression of colour and grayscale images at the quality of their settings, downsampled
+// to ...Resolution when above ...MinResolution, Flate for images when asked, FlateCompressionLevel,
+// RecompressFlateCompression and UseFlateInstead*. Accepted without effect, since no served package
+// or System.Drawing can carry them out here: SubsetFonts, JPEG 2000, JBIG2 and LZW encoding, and the
 // CompressedCrossReferenceTable and BinaryFormat of the output format (PDFsharp always writes a
 // binary file with a plain cross-reference table).
 using System;
@@ -604,6 +602,22 @@ namespace Vintasoft.Imaging.Pdf.Processing
             {
                 PdfInteractiveFormCleaner.Remove(target);
             }
+            if (RemoveInvalidBookmarks)
+            {
+                Tree.PdfTreeCleaner.RemoveInvalidBookmarks(target);
+            }
+            if (RemoveUnusedNames)
+            {
+                Tree.PdfTreeCleaner.RemoveUnusedNames(target);
+            }
+            if (CleanupContentStreams)
+            {
+                Tree.PdfTreeCleaner.CleanupContentStreams(target);
+            }
+            if (RemoveUnusedNamedResources)
+            {
+                Tree.PdfTreeCleaner.RemoveUnusedNamedResources(target);
+            }
             if (RemoveStructureTree)
             {
                 catalog.Elements.Remove("/StructTreeRoot");
@@ -616,6 +630,10 @@ namespace Vintasoft.Imaging.Pdf.Processing
             Report(progress, 30);
 
             CompressImages(target);
+            if (RemoveDuplicateResources)
+            {
+                Tree.PdfTreeCleaner.RemoveDuplicateResources(target);
+            }
             Report(progress, 70);
 
             target.Options.FlateEncodeMode = FlateCompressionLevel >= 9 ? Sharp.PdfFlateEncodeMode.BestCompression :
@@ -670,6 +688,11 @@ namespace Vintasoft.Imaging.Pdf.Processing
 
         private void CompressImage(Sharp.PdfDictionary image, double pageWidth, double pageHeight)
         {
+            if (DetectBlackWhiteImageResources || DetectBitonalImageResources || DetectGrayscaleImageResources || DetectIndexed8ImageResources)
+            {
+                ColorDepthDetector.Reduce(image, ColorDepthDetectionMaxInaccuracy, DetectBlackWhiteImageResources,
+                    DetectBitonalImageResources, DetectGrayscaleImageResources, DetectIndexed8ImageResources);
+            }
             int width = image.Elements.GetInteger("/Width");
             int height = image.Elements.GetInteger("/Height");
             bool bitonal = image.Elements.GetInteger("/BitsPerComponent") == 1 || image.Elements.GetBoolean("/ImageMask");
