@@ -72,6 +72,41 @@ namespace PDFSizeReduction.Tests
         }
 
         [Fact]
+        public void Folder_commands_add_the_files_of_the_chosen_folders()
+        {
+            Ui.Run(() =>
+            {
+                string first = Ui.NewFolder();
+                string second = Ui.NewFolder();
+                string a = Ui.MakeEmptyPdf(Path.Combine(first, "a"));
+                string b = Ui.MakeEmptyPdf(Path.Combine(second, "b"));
+                Directory.CreateDirectory(Path.Combine(first, "sub"));
+                Ui.MakeEmptyPdf(Path.Combine(first, "sub", "deeper"));
+                MainForm form = Ui.NewMainForm();
+
+                Ui.Get<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = first;
+                Ui.WithModal(dialog => dialog.AcceptButton.PerformClick(), () => Ui.Click(form, "addDirectoryButton"));
+                Assert.Equal(new[] { a }, form._SrcPDF_PathFilename);
+
+                Ui.WithModal(dialog =>
+                {
+                    Ui.Find<Etc_1.Folder_Browser.FolderTree>(dialog).CheckPaths(new[] { first, second });
+                    dialog.AcceptButton.PerformClick();
+                }, () => Ui.Click(form, "addFoldersButton"));
+                Assert.Equal(new[] { a, a, b }, form._SrcPDF_PathFilename.OrderBy(f => f == a ? 0 : 1));
+
+                Ui.Click(form, "clearFilesButton");
+                Ui.WithModal(dialog =>
+                {
+                    Ui.Find<Etc_1.Folder_Browser.FolderTree>(dialog).CheckPaths(new[] { second });
+                    dialog.AcceptButton.PerformClick();
+                }, () => Ui.Click(form, "folderTreeButton"));
+                Assert.Equal(new[] { b }, Ui.Get<ListBox>(form, "filesListBox").Items.Cast<string>());
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Destination_is_the_folder_chosen_in_the_folder_dialog()
         {
             Ui.Run(() =>
