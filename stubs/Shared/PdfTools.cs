@@ -31,6 +31,17 @@ namespace PdfStandIn
             }
         }
 
+        /// <summary>
+        /// Writes the document to the file and gives back its bytes and the document opened anew
+        /// from them, since PDFsharp saves a document only once.
+        /// </summary>
+        public static PdfDocument SaveAndReopen(PdfDocument document, string path, out byte[] bytes)
+        {
+            bytes = Write(document);
+            File.WriteAllBytes(path, bytes);
+            return Open(bytes, PdfDocumentOpenMode.Modify);
+        }
+
         public static IEnumerable<PdfDictionary> Streams(PdfDocument document)
         {
             return document.Internals.GetAllObjects().OfType<PdfDictionary>().Where(d => d.Stream != null).ToList();

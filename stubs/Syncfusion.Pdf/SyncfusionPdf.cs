@@ -119,27 +119,28 @@ namespace Syncfusion.Pdf
         }
     }
 
-    /// <summary>A new PDF being built; Save may be called again after more pages are added.</summary>
-    public class PdfDocument : IDisposable
+    /// <summary>What a new and a loaded document share: the pages drawn on, saving, closing.</summary>
+    public abstract class PdfDocumentBase : IDisposable
     {
-        internal Sharp.PdfDocument Document = new Sharp.PdfDocument();
+        internal Sharp.PdfDocument Document;
         internal readonly List<PdfPageBase> Drawn = new List<PdfPageBase>();
 
-        public PdfPageCollection Pages
-        {
-            get { return new PdfPageCollection(this); }
-        }
-
-        public void Save(string path)
+        /// <summary>Puts what was drawn into the pages.</summary>
+        internal void EndDrawing()
         {
             foreach (PdfPageBase page in Drawn)
             {
                 page.EndDrawing();
             }
             Drawn.Clear();
-            byte[] bytes = PdfTools.Write(Document);
-            File.WriteAllBytes(path, bytes);
-            Document = PdfTools.Open(bytes, Sharp.IO.PdfDocumentOpenMode.Modify);
+        }
+
+        /// <summary>Ends the drawing on the pages, writes the file and keeps working on it.</summary>
+        internal void WriteTo(string path)
+        {
+            EndDrawing();
+            byte[] bytes;
+            Document = PdfTools.SaveAndReopen(Document, path, out bytes);
         }
 
         public void Close(bool completely)
@@ -147,6 +148,7 @@ namespace Syncfusion.Pdf
             Dispose();
         }
 
+        /// <summary>Safe after Close.</summary>
         public void Dispose()
         {
             Drawn.Clear();
@@ -155,6 +157,25 @@ namespace Syncfusion.Pdf
                 Document.Dispose();
                 Document = null;
             }
+        }
+    }
+
+    /// <summary>A new PDF being built; Save may be called again after more pages are added.</summary>
+    public class PdfDocument : PdfDocumentBase
+    {
+        public PdfDocument()
+        {
+            Document = new Sharp.PdfDocument();
+        }
+
+        public PdfPageCollection Pages
+        {
+            get { return new PdfPageCollection(this); }
+        }
+
+        public void Save(string path)
+        {
+            WriteTo(path);
         }
     }
 }
@@ -175,11 +196,12 @@ namespace Syncfusion.Pdf.Parsing
         {
             get
             {
-                PdfPageBase page;
-                if (!owner.LoadedPages.TryGetValue(index, out page))
+                Sharp.PdfPage source = owner.Document.Pages[index];
+                PdfPageBase page = owner.Drawn.FirstOrDefault(p => p.Page == source);
+                if (page == null)
                 {
-                    page = new PdfPageBase(owner.Document.Pages[index], 0f);
-                    owner.LoadedPages[index] = page;
+                    page = new PdfPageBase(source, 0f);
+                    owner.Drawn.Add(page);
                 }
                 return page;
             }
@@ -187,11 +209,8 @@ namespace Syncfusion.Pdf.Parsing
     }
 
     /// <summary>An existing PDF opened for editing; the file is read whole and not kept open.</summary>
-    public class PdfLoadedDocument : IDisposable
+    public class PdfLoadedDocument : PdfDocumentBase
     {
-        internal Sharp.PdfDocument Document;
-        internal readonly Dictionary<int, PdfPageBase> LoadedPages = new Dictionary<int, PdfPageBase>();
-
         public PdfLoadedDocument(string path)
         {
             Document = PdfTools.Open(File.ReadAllBytes(path), Sharp.IO.PdfDocumentOpenMode.Modify);
@@ -216,11 +235,7 @@ namespace Syncfusion.Pdf.Parsing
         /// <summary>Writes the document, with what was drawn, applying the compression options.</summary>
         public void Save(string path)
         {
-            foreach (PdfPageBase page in LoadedPages.Values)
-            {
-                page.EndDrawing();
-            }
-            LoadedPages.Clear();
+            EndDrawing();
             bool best = Compression == PdfCompressionLevel.Best;
             Document.Options.FlateEncodeMode = best ? Sharp.PdfFlateEncodeMode.BestCompression : Sharp.PdfFlateEncodeMode.Default;
             PdfCompressionOptions options = CompressionOptions;
@@ -247,24 +262,7 @@ namespace Syncfusion.Pdf.Parsing
                     }
                 }
             }
-            byte[] bytes = PdfTools.Write(Document);
-            File.WriteAllBytes(path, bytes);
-            Document = PdfTools.Open(bytes, Sharp.IO.PdfDocumentOpenMode.Modify);
-        }
-
-        public void Close(bool completely)
-        {
-            Dispose();
-        }
-
-        public void Dispose()
-        {
-            LoadedPages.Clear();
-            if (Document != null)
-            {
-                Document.Dispose();
-                Document = null;
-            }
+            WriteTo(path);
         }
     }
 }

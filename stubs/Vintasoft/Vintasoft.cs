@@ -348,9 +348,7 @@ namespace Vintasoft.Imaging.Pdf
         public void SaveChanges()
         {
             Document.Version = OutputFormat.Number;
-            bytes = PdfTools.Write(Document);
-            File.WriteAllBytes(boundPath, bytes);
-            Document = PdfTools.Open(bytes, Sharp.IO.PdfDocumentOpenMode.Modify);
+            Document = PdfTools.SaveAndReopen(Document, boundPath, out bytes);
         }
 
         /// <summary>Every image resource of the document, page by page.</summary>
