@@ -13,7 +13,8 @@ for attempt in 1 2 3; do
   status=0
   MONO_IOMAP=all xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
     mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll \
-    tests/SmartPDFViewer.Tests/bin/Debug/net48/SmartPDFViewer.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?
+    tests/SmartPDFViewer.Tests/bin/Debug/net48/SmartPDFViewer.Tests.dll \
+    tests/SimplePDFViewer.Tests/bin/Debug/net48/SimplePDFViewer.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?
   grep -q "Could not open display" "$log" || break
 done
 rm -f "$log"

@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using PdfiumViewer;
 
@@ -17,7 +16,7 @@ namespace 심플PDF뷰어.Etc_1.Search_Text
 
         private void btFindNext_Click(object sender, RoutedEventArgs e)
         {
-            int page = Find_NextPage(renderer.Document, renderer.Page, txtSearch.Text);
+            int page = PageTextSearch.Find_NextPage(renderer.Document, renderer.Page, txtSearch.Text);
             if (page < 0)
             {
                 tbResult.Text = "찾는 텍스트가 없습니다.";
@@ -25,27 +24,6 @@ namespace 심플PDF뷰어.Etc_1.Search_Text
             }
             renderer.Page = page;
             tbResult.Text = (page + 1).ToString() + " 페이지";
-        }
-
-        /// <summary>
-        /// The first page after the current one, going round to the start, whose text holds the
-        /// searched text, ignoring case; -1 when no page does.
-        /// </summary>
-        public static int Find_NextPage(PdfDocument document, int currentPage, string text)
-        {
-            if (document == null || string.IsNullOrEmpty(text))
-            {
-                return -1;
-            }
-            for (int i = 1; i <= document.PageCount; i++)
-            {
-                int page = (currentPage + i) % document.PageCount;
-                if (document.GetPageText(page).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
-                {
-                    return page;
-                }
-            }
-            return -1;
         }
     }
 }
