@@ -70,10 +70,7 @@ namespace PDFSizeReduction
 
             Program_Setting_IO settingIO = new Program_Setting_IO();
             settingIO.Process_FolderFile();
-            if (!DataFolderExists())
-            {
-                settingIO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
-            }
+            settingIO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
 
             InitializeFolderBrowser();
             EnableSourceListDragDrop();

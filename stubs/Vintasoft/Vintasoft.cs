@@ -307,6 +307,7 @@ namespace Vintasoft.Imaging.Pdf
         {
             boundPath = path;
             OutputFormat = format;
+            Format = format;
             Document = new Sharp.PdfDocument();
             if (mode == FileMode.Create || mode == FileMode.CreateNew || mode == FileMode.Truncate)
             {
@@ -321,6 +322,7 @@ namespace Vintasoft.Imaging.Pdf
         internal PdfDocument(byte[] bytes)
         {
             this.bytes = bytes;
+            Format = PdfFormat.Read(bytes);
             Document = PdfTools.Open(bytes, Sharp.IO.PdfDocumentOpenMode.Import);
         }
 
@@ -334,10 +336,8 @@ namespace Vintasoft.Imaging.Pdf
             get { return new PdfPageCollection(this); }
         }
 
-        public PdfFormat Format
-        {
-            get { return bytes != null ? PdfFormat.Read(bytes) : OutputFormat; }
-        }
+        /// <summary>The format of the file, read once when it is opened or written.</summary>
+        public PdfFormat Format { get; private set; }
 
         internal UglyToad.PdfPig.PdfDocument TextDocument
         {
@@ -349,6 +349,7 @@ namespace Vintasoft.Imaging.Pdf
         {
             Document.Version = OutputFormat.Number;
             Document = PdfTools.SaveAndReopen(Document, boundPath, out bytes);
+            Format = PdfFormat.Read(bytes);
         }
 
         /// <summary>Every image resource of the document, page by page.</summary>
