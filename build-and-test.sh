@@ -11,7 +11,7 @@ for attempt in 1 2 3; do
   n=$((100 + RANDOM % 800))
   while [ -e "/tmp/.X$n-lock" ] || [ -e "/tmp/.X11-unix/X$n" ]; do n=$((n + 1)); done
   status=0
-  MONO_IOMAP=all xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
+  xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
     mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll \
     tests/SmartPDFViewer.Tests/bin/Debug/net48/SmartPDFViewer.Tests.dll \
     tests/SimplePDFViewer.Tests/bin/Debug/net48/SimplePDFViewer.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?

@@ -528,7 +528,7 @@ namespace PDFSizeReduction
             try
             {
                 using (ProcessingState pos = new ProcessingState(
-                    new ActionProgressController(new ActionProgressHandler(logTextBox, progressBar))))
+                    new ActionProgressController(new ActionProgressHandler(logTextBox, progressBar, backgroundWorker))))
                 {
                     // Any exception from Execute is swallowed here, so RunWorkerCompleted receives
                     // a null e.Error even when compression failed.

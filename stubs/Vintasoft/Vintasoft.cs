@@ -9,10 +9,11 @@
 // the Detect* options with ColorDepthDetectionMaxInaccuracy (as a percentage of the colour range),
 // JPEG recompression of colour and grayscale images at the quality of their settings, downsampled
 // to ...Resolution when above ...MinResolution, Flate for images when asked, FlateCompressionLevel,
-// RecompressFlateCompression and UseFlateInstead*. Accepted without effect, since no served package
-// or System.Drawing can carry them out here: SubsetFonts, JPEG 2000, JBIG2 and LZW encoding, and the
-// CompressedCrossReferenceTable and BinaryFormat of the output format (PDFsharp always writes a
-// binary file with a plain cross-reference table).
+// RecompressFlateCompression and UseFlateInstead*; it stops, writing nothing, when the progress
+// handler asks it to. Accepted without effect, since no served package or System.Drawing can carry
+// them out here: SubsetFonts, JPEG 2000, JBIG2 and LZW encoding, and the CompressedCrossReferenceTable
+// and BinaryFormat of the output format (PDFsharp always writes a binary file with a plain
+// cross-reference table).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -466,8 +467,11 @@ namespace Vintasoft.Imaging.Utils
     /// <summary>What receives the progress of an action.</summary>
     public interface IActionProgressHandler
     {
-        /// <summary>Called with the action's name and its progress from 0 to 100.</summary>
-        void OnProgress(string actionName, int progress);
+        /// <summary>
+        /// Called with the action's name and its progress from 0 to 100; setting cancel stops the
+        /// action.
+        /// </summary>
+        void OnProgress(string actionName, int progress, ref bool cancel);
     }
 
     /// <summary>Forwards progress steps to a handler.</summary>
@@ -476,12 +480,15 @@ namespace Vintasoft.Imaging.Utils
         private readonly IActionProgressHandler handler;
         public ActionProgressController(IActionProgressHandler handler) { this.handler = handler; }
 
-        internal void Report(string actionName, int progress)
+        /// <summary>Gives whether the handler asks the action to stop.</summary>
+        internal bool Report(string actionName, int progress)
         {
+            bool cancel = false;
             if (handler != null)
             {
-                handler.OnProgress(actionName, progress);
+                handler.OnProgress(actionName, progress, ref cancel);
             }
+            return cancel;
         }
     }
 }
@@ -553,7 +560,10 @@ namespace Vintasoft.Imaging.Pdf.Processing
         public PdfFormat DocumentPackFormat { get; set; }
         public Stream DocumentPackOutputStream { get; set; }
 
-        /// <summary>Compresses the document and writes it, in DocumentPackFormat, to DocumentPackOutputStream.</summary>
+        /// <summary>
+        /// Compresses the document and writes it, in DocumentPackFormat, to DocumentPackOutputStream;
+        /// stops with nothing written where the state's progress handler asks it to.
+        /// </summary>
         public void Execute(PdfDocument document, ProcessingState state)
         {
             ActionProgressController progress = state != null ? state.Controller : null;
@@ -628,7 +638,7 @@ namespace Vintasoft.Imaging.Pdf.Processing
             }
             Report(progress, 30);
 
-            CompressImages(target);
+            CompressImages(target, progress);
             if (RemoveDuplicateResources)
             {
                 Tree.PdfTreeCleaner.RemoveDuplicateResources(target);
@@ -657,16 +667,19 @@ namespace Vintasoft.Imaging.Pdf.Processing
 
             PdfFormat format = DocumentPackFormat ?? document.Format;
             target.Version = format.Number;
-            target.Save(DocumentPackOutputStream, false);
+            Report(progress, 90);
+            PdfTools.Save(target, DocumentPackOutputStream);
             Report(progress, 100);
         }
 
         /// <summary>Recompresses the images of every page as the image options say.</summary>
-        private void CompressImages(Sharp.PdfDocument target)
+        private void CompressImages(Sharp.PdfDocument target, ActionProgressController progress)
         {
             HashSet<Sharp.PdfDictionary> done = new HashSet<Sharp.PdfDictionary>();
-            foreach (Sharp.PdfPage page in target.Pages)
+            for (int index = 0; index < target.PageCount; index++)
             {
+                Report(progress, 30 + 40 * index / target.PageCount);
+                Sharp.PdfPage page = target.Pages[index];
                 Sharp.PdfDictionary resources = page.Elements.GetDictionary("/Resources");
                 Sharp.PdfDictionary xObjects = resources != null ? resources.Elements.GetDictionary("/XObject") : null;
                 if (xObjects == null)
@@ -733,11 +746,16 @@ namespace Vintasoft.Imaging.Pdf.Processing
             }
         }
 
-        private static void Report(ActionProgressController progress, int value)
+        /// <summary>
+        /// Reports the progress; where the handler asks to stop, the output is emptied and the
+        /// compression ends with OperationCanceledException.
+        /// </summary>
+        private void Report(ActionProgressController progress, int value)
         {
-            if (progress != null)
+            if (progress != null && progress.Report("Compress", value))
             {
-                progress.Report("Compress", value);
+                DocumentPackOutputStream.SetLength(0);
+                throw new OperationCanceledException();
             }
         }
     }

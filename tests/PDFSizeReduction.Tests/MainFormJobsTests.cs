@@ -158,6 +158,40 @@ namespace PDFSizeReduction.Tests
         }
 
         [Fact]
+        public void Cancel_during_a_file_leaves_it_failed_without_output_and_the_run_goes_on()
+        {
+            Ui.Run(() =>
+            {
+                string source = Ui.NewFolder();
+                string output = Ui.NewFolder();
+                string first = Ui.MakeImagePdf(Path.Combine(source, "first"), 200, 6);
+                string second = Ui.MakeImagePdf(Path.Combine(source, "second"), 200, 7);
+                MainForm form = Ui.NewMainForm();
+                Ui.Drop(form, first, second);
+                Ui.Set(form, "_DestPDF_Path", output);
+                Ui.Get<Control>(form, "folderTextEdit").Text = output;
+                // The first file's first progress report, shown while the worker waits, clicks Cancel.
+                bool clicked = false;
+                Ui.Get<Control>(form, "logTextBox").TextChanged += delegate
+                {
+                    if (!clicked)
+                    {
+                        clicked = true;
+                        Ui.Click(form, "cancelButton");
+                    }
+                };
+
+                Ui.WithModal(report => report.Close(), () => Ui.Click(form, "startProcessButton"));
+
+                Assert.True(clicked);
+                Assert.False(File.Exists(Path.Combine(output, "first")));
+                Assert.True(File.Exists(Path.Combine(output, "second")));
+                Assert.Equal(new[] { second }, form._SrcPDF_PathFilename);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Verify_pass_recompresses_the_outputs_that_shrank_by_ten_percent_or_less()
         {
             Ui.Run(() =>

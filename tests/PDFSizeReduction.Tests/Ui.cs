@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using PdfSharp.Drawing;
@@ -201,14 +202,23 @@ namespace PDFSizeReduction.Tests
             return path;
         }
 
-        /// <summary>A PDF with one empty page, which compression can hardly make smaller.</summary>
+        /// <summary>
+        /// A binary PDF 1.7 file that holds one empty page and nothing else, which compression can
+        /// hardly make smaller.
+        /// </summary>
         public static string MakeEmptyPdf(string path)
         {
-            using (PdfDocument document = new PdfDocument())
+            string[] objects = { "<</Type/Catalog/Pages 2 0 R>>", "<</Type/Pages/Kids[3 0 R]/Count 1>>", "<</Type/Page/Parent 2 0 R/MediaBox[0 0 595 842]>>" };
+            StringBuilder pdf = new StringBuilder("%PDF-1.7\n%\u00e2\u00e3\u00cf\u00d3\n");
+            StringBuilder xref = new StringBuilder("xref\n0 4\n0000000000 65535 f \n");
+            for (int i = 0; i < objects.Length; i++)
             {
-                document.AddPage();
-                document.Save(path);
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
             }
+            int start = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<</Size 4/Root 1 0 R>>\nstartxref\n").Append(start).Append("\n%%EOF\n");
+            File.WriteAllText(path, pdf.ToString(), Encoding.GetEncoding(28591));
             return path;
         }
 
