@@ -5,13 +5,14 @@ cd "$(dirname "$0")"
 dotnet build PDF.sln -c Debug
 RUNNER="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -1)"
 # Xvfb on a display number with neither a lock nor a socket left by an earlier server; a run whose
-# server was not ready ("Could not open display") is tried again.
+# server was not ready ("Could not open display") is tried again. Such a run can hang when it ends,
+# so a run is stopped after five minutes.
 log="$(mktemp)"
 for attempt in 1 2 3; do
   n=$((100 + RANDOM % 800))
   while [ -e "/tmp/.X$n-lock" ] || [ -e "/tmp/.X11-unix/X$n" ]; do n=$((n + 1)); done
   status=0
-  xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
+  timeout -k 10 300 xvfb-run -n "$n" -s "-screen 0 1280x1024x24" \
     mono "$RUNNER" tests/PDFSizeReduction.Tests/bin/Debug/net48/PDFSizeReduction.Tests.dll \
     tests/SmartPDFViewer.Tests/bin/Debug/net48/SmartPDFViewer.Tests.dll \
     tests/SimplePDFViewer.Tests/bin/Debug/net48/SimplePDFViewer.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?
