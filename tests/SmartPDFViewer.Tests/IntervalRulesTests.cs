@@ -53,12 +53,27 @@ namespace SmartPDFViewer.Tests
             string folder = NewFolder();
             Program_Setting._Last_UpdateTime_PathFilename = Path.Combine(folder, "LastUpdateTime.dat");
             Program_Setting._No_UpdateAlarm_PathFilename = Path.Combine(folder, "NoUpdateAlarm.dat");
-            Check_Update update = new Check_Update { _TimeSpan_AllowUpdate = TimeSpan.FromHours(1) };
+            // What the update server publishes lies beside the program.
+            string published = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateServer");
+            Check_Update update = new Check_Update();
 
+            update.Get_TimeSpanAllowUpdate_FromServer();
             update.Is_OutputUpdateTime("스마트PDF뷰어 1.0");
             Assert.False(update.Is_Output_UpdateTime);
 
-            update._Lastest_Version_Num = "1.1";
+            Directory.CreateDirectory(published);
+            try
+            {
+                File.WriteAllText(Path.Combine(published, "version.txt"), "1.1\n");
+                File.WriteAllText(Path.Combine(published, "notice.html"), "<p>1.1</p>");
+                File.WriteAllText(Path.Combine(published, "interval.txt"), "01:00:00");
+                update.Get_TimeSpanAllowUpdate_FromServer();
+            }
+            finally
+            {
+                Directory.Delete(published, true);
+            }
+            Assert.Equal("<p>1.1</p>", update._Update_Html);
             update.Is_OutputUpdateTime("스마트PDF뷰어 1.1");
             Assert.False(update.Is_Output_UpdateTime);
 

@@ -19,6 +19,9 @@ public partial class wndProgram_Info : Window
 public wndProgram_Info()
 {
 InitializeComponent();
+// The running program's own name and version, so each viewer shows its own.
+System.Reflection.AssemblyName program = System.Reflection.Assembly.GetEntryAssembly().GetName();
+txtProgram.Text = program.Name + " " + program.Version;
 }
 private void BtnClose_Click(object sender, RoutedEventArgs e)
 {

@@ -166,9 +166,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
 
             if (txtDestTxt_Path.Text != "")
             {
-                // GetDirectoryName returns the parent of the typed path. For "D:\out" this opens
-                // "D:\", not "D:\out".
-                System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(txtDestTxt_Path.Text) + "\\");
+                System.Diagnostics.Process.Start(txtDestTxt_Path.Text + "\\");
             }
             else if (txtDestTxt_Path.Text == "")
             {
@@ -482,9 +480,9 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
         private string GetTextFilePath(string o, string s)
         {
             string file_name = "";
-            // Example: "C:\a\report.pdf" saved to "D:\out" becomes "D:\out\report.텍스트파일". Only the
+            // Example: "C:\a\report.pdf" saved to "D:\out" becomes "D:\out\report.txt". Only the
             // last extension is replaced.
-            file_name = System.IO.Path.GetFileNameWithoutExtension(o) + ".텍스트파일";
+            file_name = System.IO.Path.GetFileNameWithoutExtension(o) + ".txt";
 
             return System.IO.Path.Combine(s, file_name);
         }

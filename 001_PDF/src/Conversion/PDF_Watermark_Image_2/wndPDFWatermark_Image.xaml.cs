@@ -190,7 +190,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
         {
             if (txtDestPDF_Path.Text != "")
             {
-                System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(txtDestPDF_Path.Text) + "\\");
+                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + "\\");
             }
             else if (txtDestPDF_Path.Text == "")
             {

@@ -506,17 +506,17 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         }
 
         // PDF 파일 대상 폰트 종류 대입
-        private PdfCjkFontFamily Select_cbFont_Kind()
+        internal PdfCjkFontFamily Select_cbFont_Kind()
         {
             // This value is returned when the selected text matches neither case.
             PdfCjkFontFamily _Font_Kind = PdfCjkFontFamily.HeiseiKakuGothicW5;
             switch (cbFont_Kind.SelectedItem.ToString())
             {
                 case "세리프 폰트(SongTi_Light_UTF8)":
-                    _Font_Kind = PdfCjkFontFamily.HeiseiKakuGothicW5;
+                    _Font_Kind = PdfCjkFontFamily.HeiseiMinchoW3;
                     break;
                 case "고딕계열 폰트(HeiTi_Light_UTF8)":
-                    _Font_Kind = PdfCjkFontFamily.HeiseiMinchoW3;
+                    _Font_Kind = PdfCjkFontFamily.HeiseiKakuGothicW5;
                     break;
             }
 

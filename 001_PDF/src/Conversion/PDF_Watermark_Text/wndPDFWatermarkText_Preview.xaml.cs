@@ -104,7 +104,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
 
                     PdfGraphics g = loadedDocument.Pages[pageIndex].Graphics;
 
-                    PdfFont pdfFont = new PdfCjkStandardFont(Find_KoreanFontFamily(font_kind), (float)Convert.ToInt32(main_window.txtFont_Size.Text));
+                    // The font and size are taken as the watermark job takes them.
+                    PdfFont pdfFont = new PdfCjkStandardFont(main_window.Select_cbFont_Kind(), Convert.ToSingle(main_window.txtFont_Size.Text));
                     // Saving the graphics state before the transparency and rotation changes keeps
                     // them tied to this page's drawing.
                     g.Save();

@@ -547,14 +547,15 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
             // '원본 이미지 크기가 PDF 페이지 크기 보다 큰 경우'
             float aspectRatio = 1;
 
-            float widthDiff = SrcImageSize_.Width - DestPageSize_.Width;
-            float heightDiff = SrcImageSize_.Height - DestPageSize_.Height;
+            float widthRatio = DestPageSize_.Width / SrcImageSize_.Width;
+            float heightRatio = DestPageSize_.Height / SrcImageSize_.Height;
             // When the image is larger than the page in at least one direction, the side that
-            // overshoots by more points sets the scale, and both sides are multiplied by it so the
-            // aspect ratio is kept. Example: page 500 x 700, image 1000 x 800 gives widthDiff 500
-            // and heightDiff 100, so the scale is 500 / 1000 = 0.5 and the image is drawn at 500 x
-            // 400. The image is always drawn from the top-left corner at (0, 0), never centred.
-            if (widthDiff >= heightDiff)
+            // needs the smaller scale to fit sets it, and both sides are multiplied by it so the
+            // aspect ratio is kept and the image fits. Example: page 500 x 700, image 1000 x 800
+            // gives widthRatio 0.5 and heightRatio 0.875, so the scale is 500 / 1000 = 0.5 and the
+            // image is drawn at 500 x 400. The image is always drawn from the top-left corner at
+            // (0, 0), never centred.
+            if (widthRatio <= heightRatio)
             {
                 aspectRatio = (DestPageSize_.Width / SrcImageSize_.Width);
 
@@ -563,10 +564,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
                 return;
             }
 
-            // Here the height overshoots more, so the page height sets the scale. Example: page
-            // 500 x 700, image 600 x 1400 gives widthDiff 100 and heightDiff 700, so the scale is
-            // 700 / 1400 = 0.5 and the image is drawn at 300 x 700.
-            if (widthDiff < heightDiff)
+            // Here the height needs the smaller scale, so the page height sets it. Example: page
+            // 500 x 700, image 600 x 1400 gives widthRatio 0.83 and heightRatio 0.5, so the scale
+            // is 700 / 1400 = 0.5 and the image is drawn at 300 x 700.
+            if (widthRatio > heightRatio)
             {
                 aspectRatio = (DestPageSize_.Height / SrcImageSize_.Height);
 

@@ -59,9 +59,7 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
         {
             if (txtDestPDF_Path.Text != "")
             {
-                // The setting data path is appended to the chosen destination folder, so the
-                // opened path is not the destination folder by itself.
-                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + Program_Setting.Basic_DataFolder_Path); 
+                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @""); 
             }
             else if (txtDestPDF_Path.Text == "")
             {
@@ -230,6 +228,11 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
                     // holds the previous file's name, or an empty string for the first file.
                     lbResult.Items.Add("윈도우문서 -> PDF문서로 변환실패 - " + pdfFilename_withPath);
                 }
+            }
+
+            if (chkOpen_SavingFolder.IsChecked == true)
+            {
+                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @"");
             }
         }
 
