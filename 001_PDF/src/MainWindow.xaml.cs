@@ -87,6 +87,12 @@ namespace 심플PDF뷰어
 
             // 이벤트 핸들러 설정
             string eventName = ResourceUnpacker.DecryptResourceString(714);
+            // An empty hidden event name names no member to hook, and the binder would throw.
+            if (eventName == "")
+            {
+                adBrowser.Navigate(ResourceUnpacker.DecryptResourceString(766));
+                return;
+            }
             // The same member name is checked for being an event first. Subscription then goes
             // through the event's add accessor, or, for a plain member, through a read, a +=
             // combine and a write back.

@@ -49,10 +49,10 @@ namespace PdfiumViewer
             return pageSizes[page];
         }
 
-        /// <summary>The text of a page, zero-based.</summary>
+        /// <summary>The text of a page, zero-based: its words in order, a space between two.</summary>
         public string GetPageText(int page)
         {
-            return document.GetPage(page + 1).Text;
+            return string.Join(" ", document.GetPage(page + 1).GetWords().Select(w => w.Text));
         }
 
         public void Dispose()

@@ -12,7 +12,7 @@ namespace SimplePDFViewer.Tests
     /// <summary>The find-next rule of the text-search window.</summary>
     public class TextSearchTests
     {
-        /// <summary>A PDF with one page per text, each drawn in Helvetica.</summary>
+        /// <summary>A PDF with one page per text, each word drawn apart from the others in Helvetica.</summary>
         private static string MakePdf(params string[] pageTexts)
         {
             List<string> objects = new List<string>
@@ -23,7 +23,7 @@ namespace SimplePDFViewer.Tests
             };
             foreach (string text in pageTexts)
             {
-                string content = "BT /F1 12 Tf 72 720 Td (" + text + ") Tj ET";
+                string content = "BT /F1 12 Tf 72 720 Td " + string.Join(" 60 0 Td ", text.Split(' ').Select(w => "(" + w + ") Tj")) + " ET";
                 objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count + 2) + " 0 R >>");
                 objects.Add("<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream");
             }
@@ -54,6 +54,7 @@ namespace SimplePDFViewer.Tests
                 Assert.Equal(2, PageTextSearch.Find_NextPage(document, 0, "APPLE"));
                 Assert.Equal(0, PageTextSearch.Find_NextPage(document, 2, "apple"));
                 Assert.Equal(1, PageTextSearch.Find_NextPage(document, 1, "banana"));
+                Assert.Equal(0, PageTextSearch.Find_NextPage(document, 2, "Apple Pie"));
                 Assert.Equal(-1, PageTextSearch.Find_NextPage(document, 0, "cherry"));
                 Assert.Equal(-1, PageTextSearch.Find_NextPage(document, 0, ""));
                 Assert.Equal(-1, PageTextSearch.Find_NextPage(null, 0, "apple"));
