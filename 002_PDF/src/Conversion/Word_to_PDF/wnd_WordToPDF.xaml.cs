@@ -59,7 +59,7 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
         {
             if (txtDestPDF_Path.Text != "")
             {
-                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @""); 
+                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @"\"); 
             }
             else if (txtDestPDF_Path.Text == "")
             {
@@ -232,7 +232,7 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
 
             if (chkOpen_SavingFolder.IsChecked == true)
             {
-                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @"");
+                System.Diagnostics.Process.Start(txtDestPDF_Path.Text + @"\");
             }
         }
 
