@@ -22,32 +22,25 @@ namespace PdfStandIn
             return PdfReader.Open(new MemoryStream(bytes), mode);
         }
 
-        /// <summary>Writes the document and gives its bytes.</summary>
-        public static byte[] Write(PdfDocument document)
-        {
-            using (MemoryStream stream = new MemoryStream())
-            {
-                Save(document, stream);
-                return stream.ToArray();
-            }
-        }
-
         /// <summary>
-        /// Writes the document without what PDFsharp adds to every file it saves: a transparency
-        /// group on each page, left out when no colour mode is set, and an XMP metadata stream in
-        /// the catalog. PDFsharp writes that stream last, as the highest object, so it is cut from
-        /// the end of the file, with its cross-reference entry, and the catalog's own metadata, if
-        /// it had any, is put back in its place.
+        /// Writes the document and gives its bytes, without what PDFsharp adds to every file it
+        /// saves: a transparency group on each page, left out when no colour mode is set, and an XMP
+        /// metadata stream in the catalog. PDFsharp writes that stream last, as the highest object,
+        /// so it is cut from the end of the file, with its cross-reference entry, and the catalog's
+        /// own metadata, if it had any, is put back in its place.
         /// </summary>
-        public static void Save(PdfDocument document, Stream output)
+        public static byte[] Write(PdfDocument document)
         {
             document.Options.ColorMode = PdfColorMode.Undefined;
             PdfSharp.Pdf.Advanced.PdfReference own = document.Internals.Catalog.Elements["/Metadata"] as PdfSharp.Pdf.Advanced.PdfReference;
-            MemoryStream written = new MemoryStream();
-            document.Save(written, false);
-            int added = ((PdfSharp.Pdf.Advanced.PdfReference)document.Internals.Catalog.Elements["/Metadata"]).ObjectNumber;
             Encoding bytes = Encoding.GetEncoding(28591);
-            string text = bytes.GetString(written.ToArray());
+            string text;
+            using (MemoryStream written = new MemoryStream())
+            {
+                document.Save(written, false);
+                text = bytes.GetString(written.ToArray());
+            }
+            int added = ((PdfSharp.Pdf.Advanced.PdfReference)document.Internals.Catalog.Elements["/Metadata"]).ObjectNumber;
             string reference = "/Metadata " + added + " 0 R";
             text = text.Replace(reference, (own != null ? "/Metadata " + own.ObjectNumber + " 0 R" : "").PadRight(reference.Length));
             int start = text.LastIndexOf("\n" + added + " 0 obj\n", StringComparison.Ordinal) + 1;
@@ -59,8 +52,7 @@ namespace PdfStandIn
             text = text.Substring(0, start) + "xref\n0 " + added + "\n" + text.Substring(entries, trailer - 20 - entries) +
                 text.Substring(trailer, end - trailer).Replace("/Size " + (added + 1), "/Size " + added) +
                 "startxref\n" + start + "\n%%EOF\n";
-            byte[] result = bytes.GetBytes(text);
-            output.Write(result, 0, result.Length);
+            return bytes.GetBytes(text);
         }
 
         /// <summary>

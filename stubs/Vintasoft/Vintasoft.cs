@@ -668,7 +668,8 @@ namespace Vintasoft.Imaging.Pdf.Processing
             PdfFormat format = DocumentPackFormat ?? document.Format;
             target.Version = format.Number;
             Report(progress, 90);
-            PdfTools.Save(target, DocumentPackOutputStream);
+            byte[] packed = PdfTools.Write(target);
+            DocumentPackOutputStream.Write(packed, 0, packed.Length);
             Report(progress, 100);
         }
 
