@@ -132,10 +132,7 @@ namespace PDFSizeReduction.Tests
                 string output = Ui.NewFolder();
                 string first = Ui.MakeImagePdf(Path.Combine(source, "first"), 300, 1);
                 string second = Ui.MakeImagePdf(Path.Combine(source, "second"), 300, 2);
-                MainForm form = Ui.NewMainForm();
-                Ui.Drop(form, first, second);
-                Ui.Set(form, "_DestPDF_Path", output);
-                Ui.Get<Control>(form, "folderTextEdit").Text = output;
+                MainForm form = Ui.NewMainForm(output, first, second);
 
                 Data_SizeReduction[] rows = null;
                 Ui.WithModal(report =>
@@ -166,10 +163,7 @@ namespace PDFSizeReduction.Tests
                 string output = Ui.NewFolder();
                 string first = Ui.MakeImagePdf(Path.Combine(source, "first"), 200, 6);
                 string second = Ui.MakeImagePdf(Path.Combine(source, "second"), 200, 7);
-                MainForm form = Ui.NewMainForm();
-                Ui.Drop(form, first, second);
-                Ui.Set(form, "_DestPDF_Path", output);
-                Ui.Get<Control>(form, "folderTextEdit").Text = output;
+                MainForm form = Ui.NewMainForm(output, first, second);
                 // The first file's first progress report, shown while the worker waits, clicks Cancel.
                 bool clicked = false;
                 Ui.Get<Control>(form, "logTextBox").TextChanged += delegate
@@ -200,10 +194,7 @@ namespace PDFSizeReduction.Tests
                 string output = Ui.NewFolder();
                 string image = Ui.MakeImagePdf(Path.Combine(source, "image"), 200, 3);
                 string empty = Ui.MakeEmptyPdf(Path.Combine(source, "empty"));
-                MainForm form = Ui.NewMainForm();
-                Ui.Drop(form, image, empty);
-                Ui.Set(form, "_DestPDF_Path", output);
-                Ui.Get<Control>(form, "folderTextEdit").Text = output;
+                MainForm form = Ui.NewMainForm(output, image, empty);
 
                 Ui.WithModal(report => report.Close(), () => Ui.Click(form, "startProcessButton"));
 

@@ -23,10 +23,7 @@ namespace PDFSizeReduction.Tests
                 string broken = Path.Combine(source, "broken");
                 File.WriteAllText(broken, "not a PDF");
                 string good2 = Ui.MakeImagePdf(Path.Combine(source, "good2"), 200, 5);
-                MainForm form = Ui.NewMainForm();
-                Ui.Drop(form, good1, broken, good2);
-                Ui.Set(form, "_DestPDF_Path", output);
-                Ui.Get<Control>(form, "folderTextEdit").Text = output;
+                MainForm form = Ui.NewMainForm(output, good1, broken, good2);
 
                 int rows = 0;
                 Ui.WithModal(report =>

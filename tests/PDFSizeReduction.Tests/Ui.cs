@@ -128,6 +128,16 @@ namespace PDFSizeReduction.Tests
             return form;
         }
 
+        /// <summary>A main window with the files in its list and the folder as its destination.</summary>
+        public static MainForm NewMainForm(string output, params string[] files)
+        {
+            MainForm form = NewMainForm();
+            Drop(form, files);
+            Set(form, "_DestPDF_Path", output);
+            Get<Control>(form, "folderTextEdit").Text = output;
+            return form;
+        }
+
         public static T Get<T>(object target, string name)
         {
             FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
