@@ -279,7 +279,6 @@ namespace PDFSizeReduction
             this.languageMenuItem,
             this.helpMenu});
             this.exitMenuItem.Name = "exitMenuItem";
-            this.exitMenuItem.ShortcutKeys = Keys.F1;
             this.exitMenuItem.Size = new Size(55, 20);
             this.exitMenuItem.Text = "Help";
             // 

@@ -294,14 +294,16 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void folderTreeButton_Click(object sender, EventArgs e)
         {
-            frmFolder_Browser_Checked form = new frmFolder_Browser_Checked(this);
-            form.ShowDialog();
+            using (frmFolder_Browser_Checked form = new frmFolder_Browser_Checked(this))
+            {
+                form.ShowDialog();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void removeFileButton_Click(object sender, EventArgs e)
         {
-            if (filesListBox.Items.Count <= 0)
+            if (filesListBox.Items.Count <= 0 || filesListBox.SelectedIndex < 0)
             {
                 return;
             }
@@ -373,13 +375,13 @@ namespace PDFSizeReduction
             {
                 try
                 {
+                    //Storage path
+                    saved_pdf_pathfilename = Determine_SavingPathFilename_OfPDF(_SrcPDF_PathFilename[i], _DestPDF_Path);
+
                     // The previous file's document is closed before the next one is opened, so
                     // only one source document is held at a time.
                     CloseDocument();
                     OpenDocument(_SrcPDF_PathFilename[i]);
-
-                    //Storage path
-                    saved_pdf_pathfilename = Determine_SavingPathFilename_OfPDF(_SrcPDF_PathFilename[i], _DestPDF_Path);
 
                     //Before starting to record the action, obtain the length of the original stream as the length of the original file.
                     if (compressedStream != null)
@@ -525,18 +527,12 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CompressionWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            try
+            // An exception from Execute reaches RunWorkerCompleted as e.Error, so no reduction is
+            // logged for a file that failed.
+            using (ProcessingState pos = new ProcessingState(
+                new ActionProgressController(new ActionProgressHandler(logTextBox, progressBar, backgroundWorker))))
             {
-                using (ProcessingState pos = new ProcessingState(
-                    new ActionProgressController(new ActionProgressHandler(logTextBox, progressBar, backgroundWorker))))
-                {
-                    // Any exception from Execute is swallowed here, so RunWorkerCompleted receives
-                    // a null e.Error even when compression failed.
-                    compressorCommand.Execute(sourceDocument, pos);
-                }
-            }
-            catch
-            {
+                compressorCommand.Execute(sourceDocument, pos);
             }
         }
 
@@ -634,9 +630,8 @@ namespace PDFSizeReduction
             //Check if the file is a PDF.
             bool return_Is_TransformableFile = false;
             string fileExtension = System.IO.Path.GetExtension(checking_path_filename);
-            // String == is ordinal and case-sensitive, so extensions that differ only in case do
-            // not match.
-            if (fileExtension == StringTable.Lookup.hsXfo2dyj5(8316))
+            // Extensions that differ only in case match.
+            if (string.Equals(fileExtension, StringTable.Lookup.hsXfo2dyj5(8316), StringComparison.OrdinalIgnoreCase))
             {
                 return_Is_TransformableFile = true;
             }

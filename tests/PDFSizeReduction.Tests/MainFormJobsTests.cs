@@ -65,6 +65,11 @@ namespace PDFSizeReduction.Tests
                 Assert.Equal(new[] { b }, form._SrcPDF_PathFilename);
                 Assert.Equal(new[] { b }, list.Items.Cast<string>());
 
+                // With nothing selected, Remove removes nothing.
+                list.SelectedIndex = -1;
+                Ui.Click(form, "removeFileButton");
+                Assert.Equal(new[] { b }, form._SrcPDF_PathFilename);
+
                 Ui.Click(form, "clearFilesButton");
                 Assert.Empty(list.Items);
                 form.Close();
@@ -166,8 +171,15 @@ namespace PDFSizeReduction.Tests
                 MainForm form = Ui.NewMainForm(output, first, second);
                 // The first file's first progress report, shown while the worker waits, clicks Cancel.
                 bool clicked = false;
-                Ui.Get<Control>(form, "logTextBox").TextChanged += delegate
+                Control log = Ui.Get<Control>(form, "logTextBox");
+                int reductionLines = 0;
+                log.TextChanged += delegate
                 {
+                    // A reduction is logged as lines appended after the progress text.
+                    if (log.Text.EndsWith(Environment.NewLine))
+                    {
+                        reductionLines++;
+                    }
                     if (!clicked)
                     {
                         clicked = true;
@@ -178,6 +190,8 @@ namespace PDFSizeReduction.Tests
                 Ui.WithModal(report => report.Close(), () => Ui.Click(form, "startProcessButton"));
 
                 Assert.True(clicked);
+                // Only the second file's reduction is logged (its two lines).
+                Assert.Equal(2, reductionLines);
                 Assert.False(File.Exists(Path.Combine(output, "first")));
                 Assert.True(File.Exists(Path.Combine(output, "second")));
                 Assert.Equal(new[] { second }, form._SrcPDF_PathFilename);

@@ -42,6 +42,14 @@ namespace PDFSizeReduction.Tests
         }
 
         [Fact]
+        public void The_data_folder_chosen_at_start_is_left_in_place()
+        {
+            new PDFSizeReduction.Data.Program_Setting_IO().Process_FolderFile();
+
+            Assert.True(Directory.Exists(PDFSizeReduction.Data.Program_Settings.Basic_DataFolder_Path));
+        }
+
+        [Fact]
         public void Saving_path_takes_the_name_from_the_mode_and_no_mode_gives_the_folder()
         {
             Ui.Run(() =>

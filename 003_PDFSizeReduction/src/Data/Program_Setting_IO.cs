@@ -12,6 +12,8 @@ namespace PDFSizeReduction.Data
             // Order matters: the data folder path must be chosen before the temp file path is
             // built from it, or that path would be built on an unset or stale folder.
             Decision_BasicDataFolder_OnlyOne_Path();
+            // The decision wipes every candidate folder, the chosen one included, so it is made again.
+            Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
             Determine_EtcFolderFile_Path();
         }
 
@@ -125,7 +127,7 @@ namespace PDFSizeReduction.Data
             {
                 Program_Settings.Basic_DataFolder_Path = "D:\\PDFSizeReduction";
                 // Each branch wipes all test folders after choosing, so the chosen data folder is
-                // left absent; it must be created again before it is written to.
+                // left absent; Process_FolderFile creates it again.
                 Delete_WritbleTest_FolderFile();
             }
             else
