@@ -180,11 +180,16 @@ namespace 심플PDF뷰어
                     // displays as 125.
                     txtZoomPercent.Text = (((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom * 100d).ToString();
                     // The load flag is set only after the page count and title succeed, because a
-                    // throw above skips it and the menus stay as they were.
+                    // throw above skips it, and the catch turns the menus off, since the old
+                    // document is already disposed.
                     Curr_State._Is_PDF_Loaded = Enum_Varibles.Is_PDFLoaded.Yes;
                     Update_MenuState();
                 }
-                catch { }
+                catch
+                {
+                    Curr_State._Is_PDF_Loaded = Enum_Varibles.Is_PDFLoaded.No;
+                    Update_MenuState();
+                }
             }
         }
         private void btPrint_Click(object o, RoutedEventArgs s)
@@ -481,11 +486,11 @@ namespace 심플PDF뷰어
         private void Update_PageButtons()
         {
             // The page index is zero-based, so the last page is PageCount minus one. With one
-            // page, index 0 takes the first branch and leaves Next enabled.
+            // page, index 0 takes the first branch, which turns Next off for a one-page document.
             if (_pdfViewer1.pdfViewer1.Renderer.Page <= 0)
             {
                 btPreviousPage.IsEnabled = false;
-                btNextPage.IsEnabled = true;                
+                btNextPage.IsEnabled = _pdfViewer1.pdfViewer1.Document?.PageCount != 1;
             }
             else if (_pdfViewer1.pdfViewer1.Renderer.Page == (_pdfViewer1.pdfViewer1.Document.PageCount - 1))
             {

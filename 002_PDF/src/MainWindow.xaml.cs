@@ -168,14 +168,15 @@ if (File.Exists(_startupFilePath))
 _currentFilePath = _startupFilePath;
 try
 {
-// The previous document is unloaded first. Any load failure is swallowed, leaving the viewer empty
-// and the title unchanged.
+// The previous document is unloaded first. A load failure is shown, leaving the viewer empty and
+// the title unchanged.
 _PDFViewer.Unload(true);
 _PDFViewer.Load(_currentFilePath);
 Title = _currentFilePath;
 }
-catch
+catch (Exception ex)
 {
+MessageBox.Show(ex.ToString());
 }
 }
 }

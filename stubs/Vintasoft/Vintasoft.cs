@@ -59,7 +59,7 @@ namespace Vintasoft.Imaging
     }
 
     /// <summary>A decoded image.</summary>
-    public class VintasoftImage
+    public class VintasoftImage : IDisposable
     {
         private readonly Bitmap bitmap;
         internal VintasoftImage(Bitmap bitmap) { this.bitmap = bitmap; }
@@ -79,6 +79,11 @@ namespace Vintasoft.Imaging
                 default: format = ImageFormat.Bmp; break;
             }
             bitmap.Save(path, format);
+        }
+
+        public void Dispose()
+        {
+            bitmap.Dispose();
         }
     }
 }

@@ -341,9 +341,9 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Image
 
             cur_ext = System.IO.Path.GetExtension(str_path_toFile);
 
-            // The comparison is case-sensitive, so "a.PDF" is skipped by folder add and drag and
-            // drop. Files picked in the file dialog are not filtered by this method.
-            if ( cur_ext == ".pdf" )
+            // The comparison ignores case, so "a.PDF" is taken by folder add and drag and drop.
+            // Files picked in the file dialog are not filtered by this method.
+            if (string.Equals(cur_ext, ".pdf", StringComparison.OrdinalIgnoreCase))
             {
                 isDocFile = true;
             }
@@ -391,7 +391,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Image
                         // Files with the same base name from different folders write to the same
                         // names.
                         dest_img_pathfilename = combined_folder_file_fullname + "_image_" + i.ToString() + ".bmp";
-                        pdfImageResources[i].GetImage().Save(dest_img_pathfilename);
+                        using (VintasoftImage image = pdfImageResources[i].GetImage())
+                        {
+                            image.Save(dest_img_pathfilename);
+                        }
                     }
                     catch (Exception e1)
                     {

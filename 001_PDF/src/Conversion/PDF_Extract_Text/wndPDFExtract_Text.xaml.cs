@@ -390,9 +390,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
 
             if (chkOpen_SavingFolder.IsChecked == true)
             {
-                // This opens save_path, which only the folder dialog sets, not the text typed into
-                // the box.
-                System.Diagnostics.Process.Start(save_path + "\\");
+                // This opens the folder in the box, typed or chosen, which the text files went to.
+                System.Diagnostics.Process.Start(txtDestTxt_Path.Text + "\\");
             }
         }
 
@@ -443,9 +442,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
         /// </summary>
         bool IsPdfFile(string o)
         {
-            // The comparison is exact and case-sensitive, so "scan.PDF" is rejected while
-            // "scan.pdf" passes.
-            if (System.IO.Path.GetExtension(o) == ".pdf")
+            // The comparison ignores case, so "scan.PDF" passes as "scan.pdf" does.
+            if (string.Equals(System.IO.Path.GetExtension(o), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
 
                 return true;
@@ -470,7 +468,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
         {
             bool result = false;
             // PDF 파일
-            if (System.IO.Path.GetExtension(o) == ".pdf")
+            if (string.Equals(System.IO.Path.GetExtension(o), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
                 result = true;
             }

@@ -86,6 +86,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 
         public void Draw_ImageWatermark_ToPreviewPDF()
         {
+            PdfLoadedDocument lDoc = null;
             try
             {
                 float transparency_rate;
@@ -95,7 +96,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                 float zoom_y;
                 float zoom_ratio;
 
-                PdfLoadedDocument lDoc = new PdfLoadedDocument(_PreviewPDF_PathFilename);
+                lDoc = new PdfLoadedDocument(_PreviewPDF_PathFilename);
                 for (int pageIndex = 0; pageIndex < lDoc.Pages.Count; pageIndex++)
                 {
                     PdfPageBase page = lDoc.Pages[pageIndex];
@@ -138,6 +139,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
             }
             catch
             {
+                // The preview file is closed on failure too, so it can be deleted later.
+                if (lDoc != null) lDoc.Close(true);
             }
         }
     }

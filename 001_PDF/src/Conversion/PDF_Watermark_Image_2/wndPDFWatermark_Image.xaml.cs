@@ -482,6 +482,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 
             for (int i = 0; i < _SrcPDF_PathFilenameList.Count; i++)
             {
+                PdfLoadedDocument LDocument = null;
                 try
                 {
                     // The output keeps only the source file name, so two sources with the same
@@ -491,7 +492,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                     #region  apply watermark , 5 Image from Image file @ C# Syncfusion PDF Library 7.19.0.41();
 
                     // Load an existing PDF document.
-                    PdfLoadedDocument LDocument = new PdfLoadedDocument(_SrcPDF_PathFilenameList[i]);
+                    LDocument = new PdfLoadedDocument(_SrcPDF_PathFilenameList[i]);
 
                     // Access a PDF page.
                     for (int n = 0; n < LDocument.Pages.Count; n++)
@@ -569,6 +570,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                 catch
                 {
                     isOk = false;
+                    // The source is closed on failure too, so it is not left locked.
+                    if (LDocument != null) LDocument.Close(true);
                 }
 
 
@@ -682,9 +685,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 
                    private bool Check_StringPathFile_PDF(string pathfilename)
         {
-            // This is an ordinal, case-sensitive comparison, so a file ending in ".PDF" is not
-            // accepted.
-            if (System.IO.Path.GetExtension(pathfilename) == ".pdf")
+            // The comparison ignores case, so a file ending in ".PDF" is accepted.
+            if (string.Equals(System.IO.Path.GetExtension(pathfilename), ".pdf", StringComparison.OrdinalIgnoreCase))
                 return true;
             else
                 return false;
@@ -702,9 +704,9 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
         private bool CheckFiles_From_Folder_PDF(string s)
         {
             bool bRet = false;
-            // Same case-sensitive ".pdf" test as Check_StringPathFile_PDF, applied to files found
+            // Same ".pdf" test, in any case, as Check_StringPathFile_PDF, applied to files found
             // in a folder.
-            if (System.IO.Path.GetExtension(s) == ".pdf")
+            if (string.Equals(System.IO.Path.GetExtension(s), ".pdf", StringComparison.OrdinalIgnoreCase))
                 bRet = true;
             return bRet;
         }

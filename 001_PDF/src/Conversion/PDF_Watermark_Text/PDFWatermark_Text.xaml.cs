@@ -108,8 +108,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         // 저장폴더 열기 메뉴
         private void mnuOpen_SavingFolder_Click(object sender, RoutedEventArgs e)
         {
-            // The path is set only through the folder dialog, so typing in the text box alone
-            // leaves it empty.
+            // The path is the text box's, whether typed or set through the folder dialog.
+            _folder_Path = txtDestPDF_Path.Text;
             if (string.IsNullOrEmpty(_folder_Path))
             {
                 MessageBox.Show("저장폴더가 지정되지 않았습니다.");
@@ -319,6 +319,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
 
             string _saveTo_fileName = "";
             bool _success = false;
+            // A typed destination counts as one chosen through the folder dialog.
+            _folder_Path = txtDestPDF_Path.Text;
 
             progressBar1.Minimum = 0;
             // The maximum equals the file count, so the bar's value is the number of files
@@ -336,13 +338,14 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
 
             for (int i = 0; i < File_list_selected.Count; i++)
             {
+                PdfLoadedDocument loadedDocument = null;
                 try
                 {
                     // 저장 파일 이름 생성
                     _saveTo_fileName = PDF_fileName_newCreated(File_list_selected[i], _folder_Path);
 
                     // 원본 PDF 파일 로드                   
-                    PdfLoadedDocument loadedDocument = new PdfLoadedDocument(File_list_selected[i]);
+                    loadedDocument = new PdfLoadedDocument(File_list_selected[i]);
                     for (int j = 0; j < loadedDocument.Pages.Count; j++)
                     {
                         PdfGraphics graphics = loadedDocument.Pages[j].Graphics;
@@ -381,6 +384,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
                 catch
                 {
                     _success = false;
+                    // The source is closed on failure too, so it is not left locked.
+                    if (loadedDocument != null) loadedDocument.Close(true);
                 }
                 prog_index += 1;
                 // Work runs on the UI thread; invoking the setter at Background priority lets the
@@ -508,15 +513,16 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         // PDF 파일 대상 폰트 종류 대입
         internal PdfCjkFontFamily Select_cbFont_Kind()
         {
-            // This value is returned when the selected text matches neither case.
-            PdfCjkFontFamily _Font_Kind = PdfCjkFontFamily.HeiseiKakuGothicW5;
+            // This value is returned when the selected text matches neither case. The Korean
+            // families hold Hangul glyphs.
+            PdfCjkFontFamily _Font_Kind = PdfCjkFontFamily.HanyangSystemsGothicMedium;
             switch (cbFont_Kind.SelectedItem.ToString())
             {
                 case "세리프 폰트(SongTi_Light_UTF8)":
-                    _Font_Kind = PdfCjkFontFamily.HeiseiMinchoW3;
+                    _Font_Kind = PdfCjkFontFamily.HanyangSystemsShinMyeongJoMedium;
                     break;
                 case "고딕계열 폰트(HeiTi_Light_UTF8)":
-                    _Font_Kind = PdfCjkFontFamily.HeiseiKakuGothicW5;
+                    _Font_Kind = PdfCjkFontFamily.HanyangSystemsGothicMedium;
                     break;
             }
 
@@ -565,8 +571,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         private bool Check_PDF_Extension(string strPath)
         {
             bool _result = false;
-            // The comparison is case-sensitive, so a file ending in ".PDF" is skipped.
-            if (System.IO.Path.GetExtension(strPath) == ".pdf")
+            // The comparison ignores case, so a file ending in ".PDF" is taken.
+            if (string.Equals(System.IO.Path.GetExtension(strPath), ".pdf", StringComparison.OrdinalIgnoreCase))
                 _result = true;
 
             return _result;

@@ -93,11 +93,11 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         /// </summary>
         public void Draw_TextWatermark_ToPreviewPDF(string font_kind)
         {
-            
+            PdfLoadedDocument loadedDocument = null;
             try
             {
 
-                PdfLoadedDocument loadedDocument = new PdfLoadedDocument(_PreviewPDF_PathFilename);
+                loadedDocument = new PdfLoadedDocument(_PreviewPDF_PathFilename);
 
                 for (int pageIndex = 0; pageIndex < loadedDocument.Pages.Count; pageIndex++)
                 {
@@ -127,23 +127,25 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
             }
             catch
             {
-
+                // The preview file is closed on failure too, so it can be deleted later.
+                if (loadedDocument != null) loadedDocument.Close(true);
             }
             
         }
 
         private PdfCjkFontFamily Find_KoreanFontFamily(string get_font)
         {
-            // Any font name not listed below falls back to this family.
-            PdfCjkFontFamily FF = PdfCjkFontFamily.HeiseiKakuGothicW5;
+            // Any font name not listed below falls back to this family. Both are gothic Korean
+            // faces, which hold Hangul glyphs.
+            PdfCjkFontFamily FF = PdfCjkFontFamily.HanyangSystemsGothicMedium;
 
             switch (get_font)
             {
                 case "맑은 고딕":
-                    FF = PdfCjkFontFamily.HeiseiKakuGothicW5;
+                    FF = PdfCjkFontFamily.HanyangSystemsGothicMedium;
                     break;
                 case "맑은 고딕-bold":
-                    FF = PdfCjkFontFamily.HeiseiMinchoW3;
+                    FF = PdfCjkFontFamily.HanyangSystemsGothicMedium;
                     break;
             }
 

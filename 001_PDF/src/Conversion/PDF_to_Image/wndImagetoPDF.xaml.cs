@@ -255,6 +255,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
                             PdfPage page = doc.Pages.Add();
                             SizeF pageSize = page.GetClientSize();
                             PdfGraphics graphics = page.Graphics;
+                            // The output is named before the image loads, so a failure names this file.
+                            lastFilePath = Compute(m_lstFiles[i], txtDestPDF_Path.Text);
 
                             // '이미지 로드'
                             using (PdfBitmap image = new PdfBitmap(m_lstFiles[i]))
@@ -265,7 +267,6 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
                                     new RectangleF(DestImagePoint.X, DestImagePoint.Y, DestImageSize.Width, DestImageSize.Height));
 
                                 // '출력물 저장'
-                                lastFilePath = Compute(m_lstFiles[i], txtDestPDF_Path.Text);
                                 // Each image gets its own document, which is saved and closed
                                 // within this iteration. One image that fails does not stop the
                                 // rest of the loop.
@@ -500,8 +501,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
             }
         }
         /// <summary>
-        /// Matching is exact and case-sensitive. Only ".jpg", ".tiff", ".bmp" and ".png" are
-        /// accepted, so ".JPG", ".jpeg" and ".tif" are rejected. Files added through the open-file
+        /// Matching ignores case. Only ".jpg", ".tiff", ".bmp" and ".png" are accepted, so ".JPG"
+        /// passes while ".jpeg" and ".tif" are rejected. Files added through the open-file
         /// dialog are not passed through this check; only folder and drop additions are.
         /// </summary>
         private bool CompareExt(string filePath_)
@@ -509,7 +510,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
             bool bResult = false;
 
             string fileExt = Path.GetExtension(filePath_);
-            switch (fileExt)
+            switch (fileExt.ToLowerInvariant())
             {
                 case ".jpg":
                     bResult = true;

@@ -191,11 +191,12 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
 
 			for (int i = 0; i < mSrcPDF_Files.Count; i++)
 			{
+				PdfLoadedDocument loadedDocument = null;
 				try
 				{
 					destTxtFile_Path = Get_Dest_Image_File_Path(mSrcPDF_Files[i], mFolder);
 
-					PdfLoadedDocument loadedDocument = new PdfLoadedDocument(mSrcPDF_Files[i]);
+					loadedDocument = new PdfLoadedDocument(mSrcPDF_Files[i]);
 					pdfViewerControl.Load(loadedDocument);
 					// The page range is inclusive at both ends, so a 3-page file exports pages 0
 					// to 2 and returns one image per page.
@@ -228,9 +229,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
 				}
 				catch
 				{
-					// Any exception while loading or saving marks only this file as failed. The
-					// loop then continues with the next file.
+					// Any exception while loading or saving marks only this file as failed, and
+					// closes it. The loop then continues with the next file.
 					bSuccessed = false;
+					if (loadedDocument != null) loadedDocument.Dispose();
 				}
 
 				pPos = pPos + 1;
@@ -241,10 +243,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
 				this.Dispatcher.Invoke(updatePos, DispatcherPriority.Background, new object[] { ProgressBar.ValueProperty, pPos });
 
 				if (bSuccessed == true)
-					lbResult.Items.Add("Converted : " + destTxtFile_Path + ".jpg");
+					lbResult.Items.Add("Converted : " + destTxtFile_Path);
 
 				if (bSuccessed == false)
-					lbResult.Items.Add("Fail : " + destTxtFile_Path + ".jpg");
+					lbResult.Items.Add("Fail : " + destTxtFile_Path);
 			}
 
 			if (chkOpen_SavingFolder.IsChecked == true)

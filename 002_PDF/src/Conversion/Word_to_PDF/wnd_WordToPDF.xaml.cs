@@ -96,8 +96,8 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
 
                 for (int i = 0; i < filePaths.Length; i++)
                 {
-                    // Only the top folder is scanned, not subfolders. The extension check is case
-                    // sensitive, so ".DOC" is skipped. Duplicates are not filtered.
+                    // Only the top folder is scanned, not subfolders. The extension check ignores
+                    // case, so ".DOC" is taken. Duplicates are not filtered.
                     if (Check_Wordfilename(filePaths[i]))
                     {
                         _List_sourceFilePathFile.Add(filePaths[i]);
@@ -188,8 +188,8 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
                     pdfFilename_withPath = ConfirmWordFilename(_List_sourceFilePathFile[i], txtDestPDF_Path.Text);
 
 
-                    // The format is always given as Docx, including for .doc files.
-                    using (WordDocument myDoc = new WordDocument(_List_sourceFilePathFile[i], Syncfusion.DocIO.FormatType.Docx))
+                    // The format is detected from the file, so .doc and .docx files both load.
+                    using (WordDocument myDoc = new WordDocument(_List_sourceFilePathFile[i], Syncfusion.DocIO.FormatType.Automatic))
                     {
                         myDoc.ChartToImageConverter = new ChartToImageConverter();
 
@@ -199,9 +199,14 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
                             //Converts Word document into PDF document 
                             PdfDocument myPDFDocument = myPdfConverter.ConvertToPDF(myDoc);
 
-                            myPDFDocument.Save(pdfFilename_withPath);
-
-                            myPDFDocument.Close(true);
+                            try
+                            {
+                                myPDFDocument.Save(pdfFilename_withPath);
+                            }
+                            finally
+                            {
+                                myPDFDocument.Close(true);
+                            }
                         }
                     }
 
@@ -300,7 +305,7 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
 
             string extension = Path.GetExtension(file);
 
-            if (extension == ".doc" || extension == ".docx")
+            if (string.Equals(extension, ".doc", System.StringComparison.OrdinalIgnoreCase) || string.Equals(extension, ".docx", System.StringComparison.OrdinalIgnoreCase))
             {
                 retult = true;
             }
