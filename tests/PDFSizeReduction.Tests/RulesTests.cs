@@ -42,10 +42,12 @@ namespace PDFSizeReduction.Tests
         }
 
         [Fact]
-        public void The_data_folder_chosen_at_start_is_left_in_place()
+        public void The_first_writable_data_folder_is_chosen_and_left_in_place()
         {
             new PDFSizeReduction.Data.Program_Setting_IO().Process_FolderFile();
 
+            // Here the D: probe, which is tried first, writes a folder of that name in the working directory.
+            Assert.Equal("D:\\PDFSizeReduction", PDFSizeReduction.Data.Program_Settings.Basic_DataFolder_Path);
             Assert.True(Directory.Exists(PDFSizeReduction.Data.Program_Settings.Basic_DataFolder_Path));
         }
 
