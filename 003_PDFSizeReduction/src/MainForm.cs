@@ -70,7 +70,6 @@ namespace PDFSizeReduction
 
             Program_Setting_IO settingIO = new Program_Setting_IO();
             settingIO.Process_FolderFile();
-            settingIO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
 
             InitializeFolderBrowser();
             EnableSourceListDragDrop();
