@@ -38,7 +38,7 @@ namespace PDFSizeReduction
             this.downsampleHeightLabel = new System.Windows.Forms.Label();
             this.downsampleHeightUpDown = new System.Windows.Forms.NumericUpDown();
             this.downsampleWidthLabel = new System.Windows.Forms.Label();
-            this.jbig2ResolutionUpDown = new System.Windows.Forms.NumericUpDown();
+            this.downsampleResolutionUpDown = new System.Windows.Forms.NumericUpDown();
             this.downsampleSelectedButton = new System.Windows.Forms.Button();
             this.downsampleEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.downsampleComboBox = new System.Windows.Forms.ComboBox();
@@ -47,7 +47,7 @@ namespace PDFSizeReduction
             this.indexedHeightLabel = new System.Windows.Forms.Label();
             this.indexedHeightUpDown = new System.Windows.Forms.NumericUpDown();
             this.indexedWidthLabel = new System.Windows.Forms.Label();
-            this.jpeg2000MaxResolutionUpDown = new System.Windows.Forms.NumericUpDown();
+            this.indexedResolutionUpDown = new System.Windows.Forms.NumericUpDown();
             this.indexedSelectedButton = new System.Windows.Forms.Button();
             this.indexedEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.indexedComboBox = new System.Windows.Forms.ComboBox();
@@ -57,7 +57,7 @@ namespace PDFSizeReduction
             this.recompressHeightLabel = new System.Windows.Forms.Label();
             this.recompressHeightUpDown = new System.Windows.Forms.NumericUpDown();
             this.recompressWidthLabel = new System.Windows.Forms.Label();
-            this.jpeg2000ResolutionUpDown = new System.Windows.Forms.NumericUpDown();
+            this.recompressResolutionUpDown = new System.Windows.Forms.NumericUpDown();
             this.recompressSelectedButton = new System.Windows.Forms.Button();
             this.recompressEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.recompressComboBox = new System.Windows.Forms.ComboBox();
@@ -192,13 +192,13 @@ namespace PDFSizeReduction
             ((ISupportInitialize)(this.fontsResolutionUpDown)).BeginInit();
             this.downsampleGroupBox.SuspendLayout();
             ((ISupportInitialize)(this.downsampleHeightUpDown)).BeginInit();
-            ((ISupportInitialize)(this.jbig2ResolutionUpDown)).BeginInit();
+            ((ISupportInitialize)(this.downsampleResolutionUpDown)).BeginInit();
             this.indexedGroupBox.SuspendLayout();
             ((ISupportInitialize)(this.indexedHeightUpDown)).BeginInit();
-            ((ISupportInitialize)(this.jpeg2000MaxResolutionUpDown)).BeginInit();
+            ((ISupportInitialize)(this.indexedResolutionUpDown)).BeginInit();
             this.recompressGroupBox.SuspendLayout();
             ((ISupportInitialize)(this.recompressHeightUpDown)).BeginInit();
-            ((ISupportInitialize)(this.jpeg2000ResolutionUpDown)).BeginInit();
+            ((ISupportInitialize)(this.recompressResolutionUpDown)).BeginInit();
             this.invisibleTextTabPage.SuspendLayout();
             this.invisibleTextPanel.SuspendLayout();
             this.metadataTabPage.SuspendLayout();
@@ -459,7 +459,7 @@ namespace PDFSizeReduction
             this.downsampleGroupBox.Controls.Add(this.downsampleHeightLabel);
             this.downsampleGroupBox.Controls.Add(this.downsampleHeightUpDown);
             this.downsampleGroupBox.Controls.Add(this.downsampleWidthLabel);
-            this.downsampleGroupBox.Controls.Add(this.jbig2ResolutionUpDown);
+            this.downsampleGroupBox.Controls.Add(this.downsampleResolutionUpDown);
             this.downsampleGroupBox.Controls.Add(this.downsampleSelectedButton);
             this.downsampleGroupBox.Controls.Add(this.downsampleEnabledCheckBox);
             this.downsampleGroupBox.Controls.Add(this.downsampleComboBox);
@@ -524,33 +524,33 @@ namespace PDFSizeReduction
             this.downsampleWidthLabel.TabIndex = 7;
             this.downsampleWidthLabel.Text = "Max Width ≥";
             // 
-            // jbig2ResolutionUpDown
+            // downsampleResolutionUpDown
             // 
-            this.jbig2ResolutionUpDown.Increment = new decimal(new Int32[] {
+            this.downsampleResolutionUpDown.Increment = new decimal(new Int32[] {
             10,
             0,
             0,
             0});
-            this.jbig2ResolutionUpDown.Location = new Point(329, 38);
-            this.jbig2ResolutionUpDown.Maximum = new decimal(new Int32[] {
+            this.downsampleResolutionUpDown.Location = new Point(329, 38);
+            this.downsampleResolutionUpDown.Maximum = new decimal(new Int32[] {
             1600,
             0,
             0,
             0});
-            this.jbig2ResolutionUpDown.Minimum = new decimal(new Int32[] {
+            this.downsampleResolutionUpDown.Minimum = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jbig2ResolutionUpDown.Name = "jbig2ResolutionUpDown";
-            this.jbig2ResolutionUpDown.Size = new Size(75, 21);
-            this.jbig2ResolutionUpDown.TabIndex = 6;
-            this.jbig2ResolutionUpDown.Value = new decimal(new Int32[] {
+            this.downsampleResolutionUpDown.Name = "downsampleResolutionUpDown";
+            this.downsampleResolutionUpDown.Size = new Size(75, 21);
+            this.downsampleResolutionUpDown.TabIndex = 6;
+            this.downsampleResolutionUpDown.Value = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jbig2ResolutionUpDown.ValueChanged += new EventHandler(this.jbig2ResolutionUpDown_ValueChanged);
+            this.downsampleResolutionUpDown.ValueChanged += new EventHandler(this.downsampleResolutionUpDown_ValueChanged);
             // 
             // downsampleSelectedButton
             // 
@@ -605,7 +605,7 @@ namespace PDFSizeReduction
             this.indexedGroupBox.Controls.Add(this.indexedHeightLabel);
             this.indexedGroupBox.Controls.Add(this.indexedHeightUpDown);
             this.indexedGroupBox.Controls.Add(this.indexedWidthLabel);
-            this.indexedGroupBox.Controls.Add(this.jpeg2000MaxResolutionUpDown);
+            this.indexedGroupBox.Controls.Add(this.indexedResolutionUpDown);
             this.indexedGroupBox.Controls.Add(this.indexedSelectedButton);
             this.indexedGroupBox.Controls.Add(this.indexedEnabledCheckBox);
             this.indexedGroupBox.Controls.Add(this.indexedComboBox);
@@ -662,33 +662,33 @@ namespace PDFSizeReduction
             this.indexedWidthLabel.TabIndex = 7;
             this.indexedWidthLabel.Text = "Width ≥ px and ≤";
             // 
-            // jpeg2000MaxResolutionUpDown
+            // indexedResolutionUpDown
             // 
-            this.jpeg2000MaxResolutionUpDown.Increment = new decimal(new Int32[] {
+            this.indexedResolutionUpDown.Increment = new decimal(new Int32[] {
             10,
             0,
             0,
             0});
-            this.jpeg2000MaxResolutionUpDown.Location = new Point(106, 38);
-            this.jpeg2000MaxResolutionUpDown.Maximum = new decimal(new Int32[] {
+            this.indexedResolutionUpDown.Location = new Point(106, 38);
+            this.indexedResolutionUpDown.Maximum = new decimal(new Int32[] {
             1600,
             0,
             0,
             0});
-            this.jpeg2000MaxResolutionUpDown.Minimum = new decimal(new Int32[] {
+            this.indexedResolutionUpDown.Minimum = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jpeg2000MaxResolutionUpDown.Name = "jpeg2000MaxResolutionUpDown";
-            this.jpeg2000MaxResolutionUpDown.Size = new Size(75, 21);
-            this.jpeg2000MaxResolutionUpDown.TabIndex = 6;
-            this.jpeg2000MaxResolutionUpDown.Value = new decimal(new Int32[] {
+            this.indexedResolutionUpDown.Name = "indexedResolutionUpDown";
+            this.indexedResolutionUpDown.Size = new Size(75, 21);
+            this.indexedResolutionUpDown.TabIndex = 6;
+            this.indexedResolutionUpDown.Value = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jpeg2000MaxResolutionUpDown.ValueChanged += new EventHandler(this.jpeg2000MaxResolutionUpDown_ValueChanged);
+            this.indexedResolutionUpDown.ValueChanged += new EventHandler(this.indexedResolutionUpDown_ValueChanged);
             // 
             // indexedSelectedButton
             // 
@@ -744,7 +744,7 @@ namespace PDFSizeReduction
             this.recompressGroupBox.Controls.Add(this.recompressHeightLabel);
             this.recompressGroupBox.Controls.Add(this.recompressHeightUpDown);
             this.recompressGroupBox.Controls.Add(this.recompressWidthLabel);
-            this.recompressGroupBox.Controls.Add(this.jpeg2000ResolutionUpDown);
+            this.recompressGroupBox.Controls.Add(this.recompressResolutionUpDown);
             this.recompressGroupBox.Controls.Add(this.recompressSelectedButton);
             this.recompressGroupBox.Controls.Add(this.recompressEnabledCheckBox);
             this.recompressGroupBox.Controls.Add(this.recompressComboBox);
@@ -809,33 +809,33 @@ namespace PDFSizeReduction
             this.recompressWidthLabel.TabIndex = 7;
             this.recompressWidthLabel.Text = "Max Width ≥";
             // 
-            // jpeg2000ResolutionUpDown
+            // recompressResolutionUpDown
             // 
-            this.jpeg2000ResolutionUpDown.Increment = new decimal(new Int32[] {
+            this.recompressResolutionUpDown.Increment = new decimal(new Int32[] {
             10,
             0,
             0,
             0});
-            this.jpeg2000ResolutionUpDown.Location = new Point(329, 39);
-            this.jpeg2000ResolutionUpDown.Maximum = new decimal(new Int32[] {
+            this.recompressResolutionUpDown.Location = new Point(329, 39);
+            this.recompressResolutionUpDown.Maximum = new decimal(new Int32[] {
             1600,
             0,
             0,
             0});
-            this.jpeg2000ResolutionUpDown.Minimum = new decimal(new Int32[] {
+            this.recompressResolutionUpDown.Minimum = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jpeg2000ResolutionUpDown.Name = "jpeg2000ResolutionUpDown";
-            this.jpeg2000ResolutionUpDown.Size = new Size(75, 21);
-            this.jpeg2000ResolutionUpDown.TabIndex = 6;
-            this.jpeg2000ResolutionUpDown.Value = new decimal(new Int32[] {
+            this.recompressResolutionUpDown.Name = "recompressResolutionUpDown";
+            this.recompressResolutionUpDown.Size = new Size(75, 21);
+            this.recompressResolutionUpDown.TabIndex = 6;
+            this.recompressResolutionUpDown.Value = new decimal(new Int32[] {
             12,
             0,
             0,
             0});
-            this.jpeg2000ResolutionUpDown.ValueChanged += new EventHandler(this.jpeg2000ResolutionUpDown_ValueChanged);
+            this.recompressResolutionUpDown.ValueChanged += new EventHandler(this.recompressResolutionUpDown_ValueChanged);
             // 
             // recompressSelectedButton
             // 
@@ -2198,15 +2198,15 @@ namespace PDFSizeReduction
             this.downsampleGroupBox.ResumeLayout(false);
             this.downsampleGroupBox.PerformLayout();
             ((ISupportInitialize)(this.downsampleHeightUpDown)).EndInit();
-            ((ISupportInitialize)(this.jbig2ResolutionUpDown)).EndInit();
+            ((ISupportInitialize)(this.downsampleResolutionUpDown)).EndInit();
             this.indexedGroupBox.ResumeLayout(false);
             this.indexedGroupBox.PerformLayout();
             ((ISupportInitialize)(this.indexedHeightUpDown)).EndInit();
-            ((ISupportInitialize)(this.jpeg2000MaxResolutionUpDown)).EndInit();
+            ((ISupportInitialize)(this.indexedResolutionUpDown)).EndInit();
             this.recompressGroupBox.ResumeLayout(false);
             this.recompressGroupBox.PerformLayout();
             ((ISupportInitialize)(this.recompressHeightUpDown)).EndInit();
-            ((ISupportInitialize)(this.jpeg2000ResolutionUpDown)).EndInit();
+            ((ISupportInitialize)(this.recompressResolutionUpDown)).EndInit();
             this.invisibleTextTabPage.ResumeLayout(false);
             this.invisibleTextPanel.ResumeLayout(false);
             this.invisibleTextPanel.PerformLayout();
@@ -2285,7 +2285,7 @@ namespace PDFSizeReduction
         private System.Windows.Forms.Label downsampleHeightLabel;
         private System.Windows.Forms.NumericUpDown downsampleHeightUpDown;
         private System.Windows.Forms.Label downsampleWidthLabel;
-        private System.Windows.Forms.NumericUpDown jbig2ResolutionUpDown;
+        private System.Windows.Forms.NumericUpDown downsampleResolutionUpDown;
         private System.Windows.Forms.Button downsampleSelectedButton;
         private System.Windows.Forms.CheckBox downsampleEnabledCheckBox;
         private System.Windows.Forms.ComboBox downsampleComboBox;
@@ -2294,7 +2294,7 @@ namespace PDFSizeReduction
         private System.Windows.Forms.Label indexedHeightLabel;
         private System.Windows.Forms.NumericUpDown indexedHeightUpDown;
         private System.Windows.Forms.Label indexedWidthLabel;
-        private System.Windows.Forms.NumericUpDown jpeg2000MaxResolutionUpDown;
+        private System.Windows.Forms.NumericUpDown indexedResolutionUpDown;
         private System.Windows.Forms.Button indexedSelectedButton;
         private System.Windows.Forms.CheckBox indexedEnabledCheckBox;
         private System.Windows.Forms.ComboBox indexedComboBox;
@@ -2304,7 +2304,7 @@ namespace PDFSizeReduction
         private System.Windows.Forms.Label recompressHeightLabel;
         private System.Windows.Forms.NumericUpDown recompressHeightUpDown;
         private System.Windows.Forms.Label recompressWidthLabel;
-        private System.Windows.Forms.NumericUpDown jpeg2000ResolutionUpDown;
+        private System.Windows.Forms.NumericUpDown recompressResolutionUpDown;
         private System.Windows.Forms.Button recompressSelectedButton;
         private System.Windows.Forms.CheckBox recompressEnabledCheckBox;
         private System.Windows.Forms.ComboBox recompressComboBox;

@@ -40,9 +40,9 @@ namespace PDFSizeReduction
 
         private Compress.Compress_Verfy verifier;
         private FolderMultiSelectDialog folderBrowser;
-        private PdfCompressionSettings aggressiveSettings;
-        private PdfCompressionSettings moderateSettings;
-        private PdfCompressionSettings jbig2Settings;
+        private PdfCompressionSettings colorCompressionSettings;
+        private PdfCompressionSettings grayscaleCompressionSettings;
+        private PdfCompressionSettings bitonalCompressionSettings;
 
         private PdfDocument sourceDocument;
         private long sourceStreamLength;
@@ -62,11 +62,11 @@ namespace PDFSizeReduction
             _OpenErrorOriPDF_Index = new List<int>();
             verifier = new Compress.Compress_Verfy();
             folderBrowser = new FolderMultiSelectDialog();
-            aggressiveSettings = new PdfCompressionSettings();
-            aggressiveSettings.JpegSettings.Quality = 50;
-            moderateSettings = new PdfCompressionSettings();
-            moderateSettings.JpegSettings.Quality = 75;
-            jbig2Settings = new PdfCompressionSettings();
+            colorCompressionSettings = new PdfCompressionSettings();
+            colorCompressionSettings.JpegSettings.Quality = 50;
+            grayscaleCompressionSettings = new PdfCompressionSettings();
+            grayscaleCompressionSettings.JpegSettings.Quality = 75;
+            bitonalCompressionSettings = new PdfCompressionSettings();
 
             Program_Setting_IO settingIO = new Program_Setting_IO();
             settingIO.Process_FolderFile();
@@ -137,22 +137,19 @@ namespace PDFSizeReduction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void colorCompressionSettingsButton_Click(object sender, EventArgs e)
         {
-            // aggressiveSettings is the instance used for color images at line 620.
-            ShowEncoderSettings(aggressiveSettings, (PdfCompression)downsampleComboBox.SelectedItem);
+            ShowEncoderSettings(colorCompressionSettings, (PdfCompression)downsampleComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void grayscaleCompressionSettingsButton_Click(object sender, EventArgs e)
         {
-            // moderateSettings is the instance used for grayscale images at line 658.
-            ShowEncoderSettings(moderateSettings, (PdfCompression)recompressComboBox.SelectedItem);
+            ShowEncoderSettings(grayscaleCompressionSettings, (PdfCompression)recompressComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void bitonalCompressionSettingsButton_Click(object sender, EventArgs e)
         {
-            // jbig2Settings is the instance used for bitonal images at line 679.
-            ShowEncoderSettings(jbig2Settings, (PdfCompression)indexedComboBox.SelectedItem);
+            ShowEncoderSettings(bitonalCompressionSettings, (PdfCompression)indexedComboBox.SelectedItem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -197,26 +194,26 @@ namespace PDFSizeReduction
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void jbig2ResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        private void downsampleResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the color target resolution at 1.25 times. For example, 200 gives 250,
             // and 150 gives 187.5, which Math.Round takes to the even 188. NumericUpDown.Value
             // throws if the result is outside Minimum to Maximum.
-            downsampleHeightUpDown.Value = (int)Math.Round((double)((int)jbig2ResolutionUpDown.Value * 1.25));
+            downsampleHeightUpDown.Value = (int)Math.Round((double)((int)downsampleResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void jpeg2000ResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        private void recompressResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the grayscale target resolution at the same 1.25 ratio.
-            recompressHeightUpDown.Value = (int)Math.Round((double)((int)jpeg2000ResolutionUpDown.Value * 1.25));
+            recompressHeightUpDown.Value = (int)Math.Round((double)((int)recompressResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void jpeg2000MaxResolutionUpDown_ValueChanged(object sender, EventArgs e)
+        private void indexedResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the bitonal target resolution at the same 1.25 ratio.
-            indexedHeightUpDown.Value = (int)Math.Round((double)((int)jpeg2000MaxResolutionUpDown.Value * 1.25));
+            indexedHeightUpDown.Value = (int)Math.Round((double)((int)indexedResolutionUpDown.Value * 1.25));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -747,10 +744,10 @@ namespace PDFSizeReduction
             {
                 command.ColorImagesCompression = PdfCompression.None;
             }
-            command.ColorImagesCompressionSettings = aggressiveSettings;
+            command.ColorImagesCompressionSettings = colorCompressionSettings;
             if (IsOptionChecked(imagesPanel, downsampleCheckBox))
             {
-                command.ColorImagesCompressionResolution = GetResolution(jbig2ResolutionUpDown);
+                command.ColorImagesCompressionResolution = GetResolution(downsampleResolutionUpDown);
                 command.ColorImagesCompressionMinResolution = GetResolution(downsampleHeightUpDown);
             }
             else
@@ -787,10 +784,10 @@ namespace PDFSizeReduction
             {
                 command.GrayscaleImagesCompression = PdfCompression.None;
             }
-            command.GrayscaleImagesCompressionSettings = moderateSettings;
+            command.GrayscaleImagesCompressionSettings = grayscaleCompressionSettings;
             if (IsOptionChecked(imagesPanel, recompressDownsampleCheckBox))
             {
-                command.GrayscaleImagesCompressionResolution = GetResolution(jpeg2000ResolutionUpDown);
+                command.GrayscaleImagesCompressionResolution = GetResolution(recompressResolutionUpDown);
                 command.GrayscaleImagesCompressionMinResolution = GetResolution(recompressHeightUpDown);
             }
             else
@@ -808,10 +805,10 @@ namespace PDFSizeReduction
             {
                 command.BitonalImagesCompression = PdfCompression.None;
             }
-            command.BitonalImagesCompressionSettings = jbig2Settings;
+            command.BitonalImagesCompressionSettings = bitonalCompressionSettings;
             if (IsOptionChecked(imagesPanel, indexedCompressCheckBox))
             {
-                command.BitonalImagesCompressionResolution = GetResolution(jpeg2000MaxResolutionUpDown);
+                command.BitonalImagesCompressionResolution = GetResolution(indexedResolutionUpDown);
                 command.BitonalImagesCompressionMinResolution = GetResolution(indexedHeightUpDown);
             }
             else
@@ -945,11 +942,11 @@ namespace PDFSizeReduction
             downsampleSelectedButton.Enabled = downsampleComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(downsampleEnabledCheckBox, downsampleComboBox));
             recompressSelectedButton.Enabled = recompressComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(recompressEnabledCheckBox, recompressComboBox));
             indexedSelectedButton.Enabled = indexedComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(indexedEnabledCheckBox, indexedComboBox));
-            jbig2ResolutionUpDown.Enabled = downsampleCheckBox.Checked;
+            downsampleResolutionUpDown.Enabled = downsampleCheckBox.Checked;
             downsampleHeightUpDown.Enabled = downsampleCheckBox.Checked;
-            jpeg2000ResolutionUpDown.Enabled = recompressDownsampleCheckBox.Checked;
+            recompressResolutionUpDown.Enabled = recompressDownsampleCheckBox.Checked;
             recompressHeightUpDown.Enabled = recompressDownsampleCheckBox.Checked;
-            jpeg2000MaxResolutionUpDown.Enabled = indexedCompressCheckBox.Checked;
+            indexedResolutionUpDown.Enabled = indexedCompressCheckBox.Checked;
             indexedHeightUpDown.Enabled = indexedCompressCheckBox.Checked;
             cancelButton.Enabled = backgroundWorker.IsBusy;
             if (pdfVersionComboBox.SelectedItem != null)

@@ -265,7 +265,7 @@ namespace PDFSizeReduction.Tests
                 tabs.SetItemChecked(tabs.Items.IndexOf("Document"), true);
                 Assert.True(Ui.Get<Panel>(form, "documentPanel").Enabled);
 
-                Ui.Get<NumericUpDown>(form, "jbig2ResolutionUpDown").Value = 200;
+                Ui.Get<NumericUpDown>(form, "downsampleResolutionUpDown").Value = 200;
                 Assert.Equal(250, Ui.Get<NumericUpDown>(form, "downsampleHeightUpDown").Value);
 
                 ComboBox version = Ui.Get<ComboBox>(form, "pdfVersionComboBox");
@@ -279,7 +279,7 @@ namespace PDFSizeReduction.Tests
                     dialog.Controls.OfType<NumericUpDown>().Single().Value = 33;
                     dialog.AcceptButton.PerformClick();
                 }, () => Ui.Click(form, "downsampleSelectedButton"));
-                Assert.Equal(33, Ui.Get<PdfCompressionSettings>(form, "aggressiveSettings").JpegSettings.Quality);
+                Assert.Equal(33, Ui.Get<PdfCompressionSettings>(form, "colorCompressionSettings").JpegSettings.Quality);
                 form.Close();
             });
         }
