@@ -111,9 +111,9 @@ namespace PDFSizeReduction
                 {
                     // Only direct children are toggled. Nested controls follow their parent's
                     // Enabled state.
-                    foreach (object control in tabPage.Controls)
+                    foreach (Control control in tabPage.Controls)
                     {
-                        ((Control)control).Enabled = e.NewValue == CheckState.Checked;
+                        control.Enabled = e.NewValue == CheckState.Checked;
                     }
                 }
             }
@@ -199,21 +199,21 @@ namespace PDFSizeReduction
             // This tracks the color target resolution at 1.25 times. For example, 200 gives 250,
             // and 150 gives 187.5, which Math.Round takes to the even 188. NumericUpDown.Value
             // throws if the result is outside Minimum to Maximum.
-            downsampleHeightUpDown.Value = (int)Math.Round((double)((int)downsampleResolutionUpDown.Value * 1.25));
+            downsampleHeightUpDown.Value = (int)Math.Round((int)downsampleResolutionUpDown.Value * 1.25);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void recompressResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the grayscale target resolution at the same 1.25 ratio.
-            recompressHeightUpDown.Value = (int)Math.Round((double)((int)recompressResolutionUpDown.Value * 1.25));
+            recompressHeightUpDown.Value = (int)Math.Round((int)recompressResolutionUpDown.Value * 1.25);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void indexedResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the bitonal target resolution at the same 1.25 ratio.
-            indexedHeightUpDown.Value = (int)Math.Round((double)((int)indexedResolutionUpDown.Value * 1.25));
+            indexedHeightUpDown.Value = (int)Math.Round((int)indexedResolutionUpDown.Value * 1.25);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,7 +228,7 @@ namespace PDFSizeReduction
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 _DestPDF_Path = folderBrowserDialog.SelectedPath;
-                ((Control)folderTextEdit).Text = _DestPDF_Path;
+                folderTextEdit.Text = _DestPDF_Path;
             }
         }
 

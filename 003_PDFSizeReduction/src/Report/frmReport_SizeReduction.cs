@@ -111,9 +111,9 @@ namespace PDFSizeReduction.Report
 				string originalPath = originalFiles[i];
 				string reducedPath = reducedFiles[i];
 				long originalSize = GetFileSize(originalPath);
-				string originalSizeText = FormatFileSize((double)originalSize);
+				string originalSizeText = FormatFileSize(originalSize);
 				long reducedSize = GetFileSize(reducedPath);
-				string reducedSizeText = FormatFileSize((double)reducedSize);
+				string reducedSizeText = FormatFileSize(reducedSize);
 				string reduction = GetReductionPercent(originalSize, reducedSize) + StringTable.Lookup.hsXfo2dyj5(18540);
 				Data_SizeReduction item = new Data_SizeReduction(originalPath, reducedPath, originalSizeText, reducedSizeText, reduction);
 				reportRows.Add(item);
@@ -137,11 +137,11 @@ namespace PDFSizeReduction.Report
 			// the base used by later ones.
 			foreach (DevExpress.XtraGrid.Columns.GridColumn visibleColumn in view.VisibleColumns)
 			{
-				totalWidth += (float)visibleColumn.VisibleWidth;
+				totalWidth += visibleColumn.VisibleWidth;
 			}
 			// The product is truncated to int before the division by 100, so a 960 px total at 30
 			// gives 28800 / 100 = 288 px.
-			view.VisibleColumns[columnIndex].Width = (int)(totalWidth * (float)percent) / 100;
+			view.VisibleColumns[columnIndex].Width = (int)(totalWidth * percent) / 100;
 		}
 
 		private long GetFileSize(string path)
