@@ -8,12 +8,10 @@ namespace 심플PDF뷰어 {
     /// </summary>
     public class App : System.Windows.Application {
         
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public App() {
             Syncfusion.Licensing.SyncfusionLicenseProvider.RegisterLicense("YOUR-SYNCFUSION-LICENSE-KEY");
         }
         
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Application_Startup(object sender, System.Windows.StartupEventArgs e) {
             MainWindow mainWindow = new MainWindow(e.Args);
             mainWindow.Show();
@@ -22,7 +20,6 @@ namespace 심플PDF뷰어 {
         /// <summary>
         /// InitializeComponent
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void InitializeComponent() {
@@ -37,7 +34,6 @@ namespace 심플PDF뷰어 {
         /// <summary>
         /// Application Entry Point.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.STAThreadAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -28,7 +28,6 @@ namespace 심플PDF뷰어
 
         public System.Windows.Forms.Timer _Timer_Change_Adv = new System.Windows.Forms.Timer();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MainWindow(String[] args)
         {
             InitializeComponent();

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;
 
@@ -9,7 +8,6 @@ namespace PDFSizeReduction
 {
     public partial class MainForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using PDFSizeReduction.Data;
@@ -100,7 +99,6 @@ namespace PDFSizeReduction
 
         #region Methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tabCheckList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Tabs are matched to list items by display text, so renaming one side breaks the
@@ -119,7 +117,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tabCheckList_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tabCheckList.SelectedItem != null)
@@ -134,25 +131,21 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void colorCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             ShowEncoderSettings(colorCompressionSettings, (PdfCompression)downsampleComboBox.SelectedItem);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grayscaleCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             ShowEncoderSettings(grayscaleCompressionSettings, (PdfCompression)recompressComboBox.SelectedItem);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void bitonalCompressionSettingsButton_Click(object sender, EventArgs e)
         {
             ShowEncoderSettings(bitonalCompressionSettings, (PdfCompression)indexedComboBox.SelectedItem);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool HasEncoderSettings(PdfCompression compression)
         {
             return ((compression & PdfCompression.Jpeg) != 0) ||
@@ -160,7 +153,6 @@ namespace PDFSizeReduction
                  ((compression & PdfCompression.Jbig2) != 0);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowEncoderSettings(PdfCompressionSettings settings, PdfCompression compression)
         {
             // The checks are independent, so a combined flag value opens one dialog per matching
@@ -193,7 +185,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void downsampleResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the color target resolution at 1.25 times. For example, 200 gives 250,
@@ -202,27 +193,23 @@ namespace PDFSizeReduction
             downsampleHeightUpDown.Value = (int)Math.Round((int)downsampleResolutionUpDown.Value * 1.25);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void recompressResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the grayscale target resolution at the same 1.25 ratio.
             recompressHeightUpDown.Value = (int)Math.Round((int)recompressResolutionUpDown.Value * 1.25);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void indexedResolutionUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This tracks the bitonal target resolution at the same 1.25 ratio.
             indexedHeightUpDown.Value = (int)Math.Round((int)indexedResolutionUpDown.Value * 1.25);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pdfVersionComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateFormatControls(new PdfFormat((string)pdfVersionComboBox.SelectedItem));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void destinationPathEdit_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
@@ -232,7 +219,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void addFilesButton_Click(object sender, EventArgs e)
         {
             if (sourceFileDialog.ShowDialog() == DialogResult.Cancel)
@@ -248,7 +234,6 @@ namespace PDFSizeReduction
             Output_SrcPDF_PathFilename_ToListbox();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void addFolderButton_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
@@ -266,7 +251,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void addFoldersButton_Click(object sender, EventArgs e)
         {
             if (folderBrowser.ShowDialog() == DialogResult.Cancel)
@@ -287,7 +271,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void folderTreeButton_Click(object sender, EventArgs e)
         {
             using (frmFolder_Browser_Checked form = new frmFolder_Browser_Checked(this))
@@ -296,7 +279,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void removeFileButton_Click(object sender, EventArgs e)
         {
             if (filesListBox.Items.Count <= 0 || filesListBox.SelectedIndex < 0)
@@ -322,14 +304,12 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void clearFilesButton_Click(object sender, EventArgs e)
         {
             _SrcPDF_PathFilename.Clear();
             Output_SrcPDF_PathFilename_ToListbox();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void compressButton_Click(object sender, EventArgs e)
         {
             // The check reads the edit's text, not _DestPDF_Path.
@@ -471,7 +451,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void reportButton_Click(object sender, EventArgs e)
         {
             // When this is reached from compressButton_Click, failed sources have already been
@@ -482,13 +461,11 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void openOutputFolderButton_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(_DestPDF_Path + StringTable.Lookup.hsXfo2dyj5(8156)));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (folderBrowser != null)
@@ -501,12 +478,10 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void EmptyHandler(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnBrowserBeforeNavigate(string url, int flags, string targetFrameName, ref object postData, string headers, ref bool cancel)
         {
             // The embedded browser never navigates. Only absolute http and https links are passed
@@ -520,7 +495,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CompressionWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // An exception from Execute reaches RunWorkerCompleted as e.Error, so no reduction is
@@ -532,7 +506,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CompressionWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled) //Exit the task if the task was canceled.
@@ -565,13 +538,11 @@ namespace PDFSizeReduction
             UpdateUI();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool DataFolderExists()
         {
             return Directory.Exists(Program_Settings.Basic_DataFolder_Path);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void EnableSourceListDragDrop()
         {
             this.filesListBox.AllowDrop = true;
@@ -579,7 +550,6 @@ namespace PDFSizeReduction
             this.filesListBox.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void EnableFormDragDrop()
         {
             this.AllowDrop = true;
@@ -587,7 +557,6 @@ namespace PDFSizeReduction
             this.DragDrop += new DragEventHandler(this.OnSourceDragDrop);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeFolderBrowser()
         {
             folderBrowser.Title = StringTable.Lookup.hsXfo2dyj5(8292);
@@ -595,7 +564,6 @@ namespace PDFSizeReduction
             folderBrowser.Multiselect = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Output_SrcPDF_PathFilename_ToListbox()
         {
             filesListBox.Items.Clear();
@@ -607,7 +575,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsPdfFile(string path)
         {
             if (System.IO.Path.GetExtension(path) == StringTable.Lookup.hsXfo2dyj5(8316))
@@ -620,7 +587,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Is_TransformableFile(string checking_path_filename)
         {
             //Check if the file is a PDF.
@@ -634,7 +600,6 @@ namespace PDFSizeReduction
             return return_Is_TransformableFile;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string Determine_SavingPathFilename_OfPDF(string src_pdf_pathfilename, string dest_path)
         {
             string file_name_of_saved_pdf = "";
@@ -658,7 +623,6 @@ namespace PDFSizeReduction
         /// <summary>
         /// Delete items that cause exceptions previously.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RemoveFailedSourceFiles()
         {
             List<string> pdfs_pathfilename_failed_open = new List<string>();
@@ -678,7 +642,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsOptionChecked(Panel panel, CheckBox checkBox)
         {
             // All three must hold. Unchecking a tab in tabCheckList disables its controls, which
@@ -686,14 +649,12 @@ namespace PDFSizeReduction
             return panel.Enabled && checkBox.Enabled && checkBox.Checked;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Resolution GetResolution(NumericUpDown upDown)
         {
             // The same value is used for both axes.
             return new Resolution((int)upDown.Value, (int)upDown.Value);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private PdfCompression GetCompression(CheckBox checkBox, ComboBox comboBox)
         {
             if (checkBox.Checked)
@@ -706,7 +667,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private PdfDocumentCompressorCommand CreateCompressorCommand()
         {
             PdfDocumentCompressorCommand command = new PdfDocumentCompressorCommand();
@@ -836,7 +796,6 @@ namespace PDFSizeReduction
             return command;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private PdfFormat GetPdfFormat()
         {
             // When formatGroupBox is disabled, the output keeps the source document's own format.
@@ -869,14 +828,12 @@ namespace PDFSizeReduction
             return format;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenDocument(string path)
         {
             sourceDocument = new PdfDocument(path, true);
             sourceStreamLength = new FileInfo(path).Length;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CloseDocument()
         {
             // The output of the previous file is dropped too, so that the next file is measured
@@ -897,7 +854,6 @@ namespace PDFSizeReduction
         /// Runs compressorCommand on the background worker and waits, handling the window's
         /// messages, until its completion handler has run.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunCompression()
         {
             cancelButton.Enabled = true;
@@ -909,7 +865,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveDocument(string path)
         {
             if (compressedStream == null || compressedStream.Length == 0)
@@ -923,20 +878,17 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddLogMessage(string message)
         {
             logTextBox.AppendText(message + Environment.NewLine);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetButtons()
         {
             cancelButton.Enabled = false;
         }
 
         /// <summary>Enables the controls that depend on the settings and the file list.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateUI()
         {
             downsampleSelectedButton.Enabled = downsampleComboBox.SelectedItem != null && HasEncoderSettings(GetCompression(downsampleEnabledCheckBox, downsampleComboBox));
@@ -959,14 +911,12 @@ namespace PDFSizeReduction
         /// A compressed cross-reference table needs PDF 1.5 or later, and it makes a file binary,
         /// so text format is offered only without it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateFormatControls(PdfFormat format)
         {
             compressedXrefCheckBox.Enabled = format.MinorVersionNumber >= 5;
             textFormatCheckBox.Enabled = !(compressedXrefCheckBox.Enabled && compressedXrefCheckBox.Checked);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSourceDragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
@@ -979,7 +929,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSourceDragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
@@ -994,19 +943,16 @@ namespace PDFSizeReduction
             UpdateUI();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSettingChanged(object sender, EventArgs e)
         {
             UpdateUI();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
             UpdateUI();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnBrowserLoad(object sender, EventArgs e)
         {
             // Every link of the embedded browser goes through OnBrowserBeforeNavigate.
@@ -1019,32 +965,27 @@ namespace PDFSizeReduction
             };
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnExitClick(object sender, EventArgs e)
         {
             Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAboutClick(object sender, EventArgs e)
         {
             System.Windows.Forms.MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, helpMenu.Text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMoveUpClick(object sender, EventArgs e)
         {
             MoveSelectedFile(-1);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMoveDownClick(object sender, EventArgs e)
         {
             MoveSelectedFile(1);
         }
 
         /// <summary>Moves the selected source file by the offset and keeps it selected.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveSelectedFile(int offset)
         {
             int index = filesListBox.SelectedIndex;
@@ -1061,7 +1002,6 @@ namespace PDFSizeReduction
         }
 
         /// <summary>Copies the listed files into a chosen folder.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSaveCopyClick(object sender, EventArgs e)
         {
             if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
@@ -1075,7 +1015,6 @@ namespace PDFSizeReduction
         }
 
         /// <summary>Writes the list of files, one path a line, to a chosen file.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSaveListClick(object sender, EventArgs e)
         {
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -1084,7 +1023,6 @@ namespace PDFSizeReduction
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCancelClick(object sender, EventArgs e)
         {
             if (backgroundWorker.IsBusy)
