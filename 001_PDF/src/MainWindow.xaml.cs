@@ -48,7 +48,7 @@ namespace 심플PDF뷰어
             __ProgramSettings_IO.Process_FolderFile();
         }
 
-        private void Window_Loaded(Object o, RoutedEventArgs s)
+        private void Window_Loaded(Object sender, RoutedEventArgs e)
         {
             _pdfViewer1.pdfViewer1.ShowToolbar = false;
             Update_MenuState();
@@ -63,7 +63,7 @@ namespace 심플PDF뷰어
             Open_FileFromArgs();
         }
 
-        private void Window_ContentRendered(Object o, EventArgs s)
+        private void Window_ContentRendered(Object sender, EventArgs e)
         {
             // Starting the timer after content is rendered keeps it from running while the window
             // is still loading.
@@ -159,7 +159,7 @@ namespace 심플PDF뷰어
             adBrowser.Navigate(ResourceUnpacker.DecryptResourceString(766));
         }
 
-        private void btOpen_Click(object o, RoutedEventArgs s)
+        private void btOpen_Click(object sender, RoutedEventArgs e)
         {            
             if (openFileDialog.ShowDialog().Value)
             {
@@ -191,65 +191,65 @@ namespace 심플PDF뷰어
                 }
             }
         }
-        private void btPrint_Click(object o, RoutedEventArgs s)
+        private void btPrint_Click(object sender, RoutedEventArgs e)
         {
             // Printing reuses the hidden toolbar's print button so its dialog and flow stay the
             // same.
             _pdfViewer1.pdfViewer1._printButton.PerformClick();
         }
 
-        private void btPreviousPage_Click(object o, RoutedEventArgs s)
+        private void btPreviousPage_Click(object sender, RoutedEventArgs e)
         {
             // Page changes go through the renderer, whose display change event then updates the
             // page box and the page buttons.
             _pdfViewer1.pdfViewer1.Renderer.Page -= 1;
         }
 
-        private void btNextPage_Click(object o, RoutedEventArgs s)
+        private void btNextPage_Click(object sender, RoutedEventArgs e)
         {
             _pdfViewer1.pdfViewer1.Renderer.Page += 1;
         }
 
-        private void btZoomIn_Click(object o, RoutedEventArgs s)
+        private void btZoomIn_Click(object sender, RoutedEventArgs e)
         {                        
             ((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).ZoomIn();
         }
 
-        private void btZoomOut_Click(object o, RoutedEventArgs s)
+        private void btZoomOut_Click(object sender, RoutedEventArgs e)
         {
             ((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).ZoomOut();
         }
 
-        private void btBestFit_Click(object o, RoutedEventArgs s)
+        private void btBestFit_Click(object sender, RoutedEventArgs e)
         {
             Set_ZoomMode(PdfViewerZoomMode.FitBest);
             // The box is read right after the mode change so it shows the zoom the fit produced.
             txtZoomPercent.Text = (((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom * 100d).ToString();
         }
 
-        private void btFitWidth_Click(object o, RoutedEventArgs s)
+        private void btFitWidth_Click(object sender, RoutedEventArgs e)
         {
             Set_ZoomMode(PdfViewerZoomMode.FitWidth);
             txtZoomPercent.Text = (((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom * 100d).ToString();
         }
 
-        private void btFitHeight_Click(object o, RoutedEventArgs s)
+        private void btFitHeight_Click(object sender, RoutedEventArgs e)
         {
             Set_ZoomMode(PdfViewerZoomMode.FitHeight);
             txtZoomPercent.Text = (((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom * 100d).ToString();
         }
 
-        private void btRotate_CounterClock_Click(object o, RoutedEventArgs s)
+        private void btRotate_CounterClock_Click(object sender, RoutedEventArgs e)
         {
             _pdfViewer1.pdfViewer1.Renderer.RotateLeft();
         }
 
-        private void btRotate_Clock_Click(object o, RoutedEventArgs s)
+        private void btRotate_Clock_Click(object sender, RoutedEventArgs e)
         {
             _pdfViewer1.pdfViewer1.Renderer.RotateRight();
         }
 
-        private void btSearchText_Click(object o, RoutedEventArgs s)
+        private void btSearchText_Click(object sender, RoutedEventArgs e)
         {
             // Only one search window exists at a time. Later clicks only focus it, and
             // SearchText_Closed clears the field so a new one can be made.
@@ -265,45 +265,45 @@ namespace 심플PDF뷰어
             _wnd_SearchText.Focus();
         }
 
-        private void btSoftwareInfo_Click(object o, RoutedEventArgs s)
+        private void btSoftwareInfo_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(ResourceUnpacker.DecryptResourceString(940));
         }
 
-        private void Exit_Click(object o, RoutedEventArgs s)
+        private void Exit_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Application.Current.Shutdown();
         }
 
-        private void btHowTo_Click(object o, RoutedEventArgs s)
+        private void btHowTo_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(ResourceUnpacker.DecryptResourceString(992));
         }
 
-        private void btBugReport_Click(object o, RoutedEventArgs s)
+        private void btBugReport_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(ResourceUnpacker.DecryptResourceString(1162));
         }
 
-        private void btHomepage_Click(object o, RoutedEventArgs s)
+        private void btHomepage_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(ResourceUnpacker.DecryptResourceString(940));
         }
 
-        private void btProgramInfo_Click(object o, RoutedEventArgs s)
+        private void btProgramInfo_Click(object sender, RoutedEventArgs e)
         {
             wndProgram_Info newFrm = new wndProgram_Info();
             newFrm.ShowDialog();
         }
 
-        private void Renderer_ZoomChanged(object o, EventArgs s)
+        private void Renderer_ZoomChanged(object sender, EventArgs e)
         {
             // The zoom is truncated to a whole percent, so 1.257 shows as 125.
             _Curr_Zoompercent = (Int32)(((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom * 100d);
             txtZoomPercent.Text = _Curr_Zoompercent.ToString();
         }
 
-        private void Renderer_DisplayRectangleChanged(object o, EventArgs s)
+        private void Renderer_DisplayRectangleChanged(object sender, EventArgs e)
         {
             // The renderer's page is zero-based, so it is shown plus one: internal page 0 displays
             // as 1.
@@ -311,13 +311,13 @@ namespace 심플PDF뷰어
             Update_PageButtons();
         }
 
-        private void txtPageNum1_KeyDown(Object o, Input.KeyEventArgs s)
+        private void txtPageNum1_KeyDown(Object sender, Input.KeyEventArgs e)
         {
-            if (s.Key == Key.Return)
+            if (e.Key == Key.Return)
             {
                 // Return is marked handled so the ribbon does not also act on the key.
-                s.Handled = true;
-                if (Int32.TryParse(((System.Windows.Controls.TextBox)o).Text, out Int32 page))
+                e.Handled = true;
+                if (Int32.TryParse(((System.Windows.Controls.TextBox)sender).Text, out Int32 page))
                 {
                     // The typed number is one-based, so 5 moves to internal page 4. Text that does
                     // not parse is ignored.
@@ -325,19 +325,19 @@ namespace 심플PDF뷰어
                 }
             }
         }
-        private void txtZoomPercent_KeyDown(Object o, Input.KeyEventArgs s)
+        private void txtZoomPercent_KeyDown(Object sender, Input.KeyEventArgs e)
         {
-            if (s.Key == Key.Return)
+            if (e.Key == Key.Return)
             {
-                s.Handled = true;
-                if (Single.TryParse(((System.Windows.Controls.TextBox)o).Text, out Single zoomPercent))
+                e.Handled = true;
+                if (Single.TryParse(((System.Windows.Controls.TextBox)sender).Text, out Single zoomPercent))
                 {
                     ((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom = zoomPercent / 100;
                 }
             }
         }
 
-        private void Window_Closing(object o, System.ComponentModel.CancelEventArgs s)
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The browser control is disposed on closing so its ActiveX instance is released while
             // the window still exists.
@@ -346,7 +346,7 @@ namespace 심플PDF뷰어
         }
 
         private Int32 _Count_Open_Adv = 0;
-        private void Timer_Change_Adv_Tick(object o, EventArgs s)
+        private void Timer_Change_Adv_Tick(object sender, EventArgs e)
         {
             // The first tick only counts. The second tick, about 20 seconds after rendering at the
             // 10000 ms interval, navigates once and stops the timer, so this runs at most once.
@@ -367,15 +367,15 @@ namespace 심플PDF뷰어
         /// must not change or binding fails at run time.
         /// </summary>
         private delegate void NavigateNewWindowHandler(string URL, int Flags, string TargetFrameName, ref object PostData, string Headers, ref bool Processed);
-        private void Browser_NewWindow(string o, int s, string u, ref object v, string w, ref bool x)
+        private void Browser_NewWindow(string url, int flags, string targetFrameName, ref object postData, string headers, ref bool processed)
         {
             Uri target;
             // Only absolute http or https targets are handed to the shell. Any other scheme or a
             // relative string is ignored.
-            if (Uri.TryCreate(o, UriKind.Absolute, out target)
+            if (Uri.TryCreate(url, UriKind.Absolute, out target)
                 && (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps))
             {
-                Process.Start(o);
+                Process.Start(url);
             }
         }
 
@@ -413,27 +413,27 @@ namespace 심플PDF뷰어
             }
         }
 
-        private PdfDocument Load_PdfDocument(String o)
+        private PdfDocument Load_PdfDocument(String path)
         {            
             try
             {
-                return PdfDocument.Load(o);
+                return PdfDocument.Load(path);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ResourceUnpacker.DecryptResourceString(1690) + s.ToString());
+                System.Windows.MessageBox.Show(ResourceUnpacker.DecryptResourceString(1690) + ex.ToString());
                 return null;
             }
         }
 
-        private void Set_ZoomMode(PdfViewerZoomMode o)
+        private void Set_ZoomMode(PdfViewerZoomMode zoomMode)
         {
             // The page is saved before the zoom mode changes and restored afterwards, because
             // resetting the mode and the zoom can move the view away from the current page.
-            int s = _pdfViewer1.pdfViewer1.Renderer.Page;
-            _pdfViewer1.pdfViewer1.ZoomMode = o;
+            int page = _pdfViewer1.pdfViewer1.Renderer.Page;
+            _pdfViewer1.pdfViewer1.ZoomMode = zoomMode;
             ((PanningZoomingScrollControl)_pdfViewer1.pdfViewer1.Renderer).Zoom = 1d;
-            _pdfViewer1.pdfViewer1.Renderer.Page = s;
+            _pdfViewer1.pdfViewer1.Renderer.Page = page;
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace 심플PDF뷰어
                 btNextPage.IsEnabled = true;                
             }
         }
-        private void SearchText_Closed(object o, EventArgs s)
+        private void SearchText_Closed(object sender, EventArgs e)
         {
             _wnd_SearchText = null;
         }

@@ -125,26 +125,26 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
             
         }
 
-        private void SourcePdfList_DragEnter(object o, System.Windows.DragEventArgs s)
+        private void SourcePdfList_DragEnter(object sender, System.Windows.DragEventArgs e)
         {
-            if (s.Data.GetDataPresent(System.Windows.DataFormats.FileDrop))
+            if (e.Data.GetDataPresent(System.Windows.DataFormats.FileDrop))
             {
-                s.Effects = System.Windows.DragDropEffects.Copy;
+                e.Effects = System.Windows.DragDropEffects.Copy;
             }
             else
             {
-                s.Effects = System.Windows.DragDropEffects.None;
+                e.Effects = System.Windows.DragDropEffects.None;
             }
         }
 
-        private void SourcePdfList_Drop(object o, System.Windows.DragEventArgs s)
+        private void SourcePdfList_Drop(object sender, System.Windows.DragEventArgs e)
         {
 
-            if (s.Data.GetDataPresent(System.Windows.DataFormats.FileDrop))
+            if (e.Data.GetDataPresent(System.Windows.DataFormats.FileDrop))
             {
                 // Dropped folders and non-PDF files fail the extension check and are skipped. The
                 // same path can be added more than once, and each copy is extracted again.
-                string[] items = (string[])s.Data.GetData(System.Windows.DataFormats.FileDrop);
+                string[] items = (string[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
                 foreach (string item in items)
                 {
                     // .pdf 일 때
@@ -440,10 +440,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
         /// <summary>
         /// PDF 파일만 드래그앤드랍 하기
         /// </summary>
-        bool IsPdfFile(string o)
+        bool IsPdfFile(string path)
         {
             // The comparison ignores case, so "scan.PDF" passes as "scan.pdf" does.
-            if (string.Equals(System.IO.Path.GetExtension(o), ".pdf", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(System.IO.Path.GetExtension(path), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
 
                 return true;
@@ -464,25 +464,25 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
             }
         }
 
-        bool HasPdfExtension(string o)
+        bool HasPdfExtension(string path)
         {
             bool result = false;
             // PDF 파일
-            if (string.Equals(System.IO.Path.GetExtension(o), ".pdf", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(System.IO.Path.GetExtension(path), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
                 result = true;
             }
             return result;
         }
 
-        private string GetTextFilePath(string o, string s)
+        private string GetTextFilePath(string pdfPath, string folderPath)
         {
             string file_name = "";
             // Example: "C:\a\report.pdf" saved to "D:\out" becomes "D:\out\report.txt". Only the
             // last extension is replaced.
-            file_name = System.IO.Path.GetFileNameWithoutExtension(o) + ".txt";
+            file_name = System.IO.Path.GetFileNameWithoutExtension(pdfPath) + ".txt";
 
-            return System.IO.Path.Combine(s, file_name);
+            return System.IO.Path.Combine(folderPath, file_name);
         }
 
     }
