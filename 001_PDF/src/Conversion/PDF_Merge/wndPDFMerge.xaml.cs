@@ -234,9 +234,9 @@ namespace 스마트PDF뷰어.Conversion.PDF_Merge
                 return;
             }
 
-            // flag is reassigned in both try and catch on every pass, so each result line reflects
+            // succeeded is reassigned in both try and catch on every pass, so each result line reflects
             // only the current file.
-            bool flag = false;
+            bool succeeded = false;
             //--------------------
             // Progress status bar.
             //--------------------
@@ -246,7 +246,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Merge
             progressBar1.Maximum = m_arSrcPDF.Count;
             progressBar1.Value = 0;
 
-            double i = 0;
+            double progressValue = 0;
             SetValueCallback updateBar = new SetValueCallback(progressBar1.SetValue);  // Progress status bar control code
 
             lbResult.Items.Clear();
@@ -272,28 +272,28 @@ namespace 스마트PDF뷰어.Conversion.PDF_Merge
                         // Saving after every file means pages from sources merged so far are
                         // written even if a later source throws.
                         outDoc.SaveChanges();
-                        flag = true;
+                        succeeded = true;
                     }
                     catch
                     {
-                        flag = false;
+                        succeeded = false;
                     }
 
-                    i++;
+                    progressValue++;
 
                     // The bar counts files, not pages. With Maximum equal to the list count, after
                     // file 3 of 4 the bar shows 3/4. Invoking at Background priority lets the
                     // dispatcher run pending work, which is what allows the bar to repaint during
                     // the loop.
                     Dispatcher.Invoke(updateBar, System.Windows.Threading.DispatcherPriority.Background       //Progress status bar control code
-                                   , new object[] { System.Windows.Controls.Primitives.RangeBase.ValueProperty, Convert.ToDouble(i) });
+                                   , new object[] { System.Windows.Controls.Primitives.RangeBase.ValueProperty, progressValue });
 
                     // Result 항목을 표시하기 위해
-                    if (flag)
+                    if (succeeded)
                     {
                         lbResult.Items.Add("Success : " + m_arSrcPDF[j]);
                     }
-                    else if (!flag)
+                    else if (!succeeded)
                     {
                         lbResult.Items.Add("Fail : " + m_arSrcPDF[j]);
                     }

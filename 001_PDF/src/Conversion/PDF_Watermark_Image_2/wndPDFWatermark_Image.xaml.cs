@@ -474,8 +474,8 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
             progressBar1.Maximum = _SrcPDF_PathFilenameList.Count;
             progressBar1.Value = 0;
 
-            var action8 = new SetProgressValueDelegate(progressBar1.SetValue);
-            double index8 = 0;
+            var updateProgress = new SetProgressValueDelegate(progressBar1.SetValue);
+            double progressValue = 0;
 
             lbResult.Items.Clear();
             _ResultPDF_PathFilenameList.Clear();
@@ -577,10 +577,10 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 
 
                 //progress bar
-                index8++;
+                progressValue++;
                 // The loop runs on the UI thread, so this Background-priority Invoke gives the
                 // dispatcher a chance to repaint the progress bar between files.
-                this.Dispatcher.Invoke(action8,System.Windows.Threading.DispatcherPriority.Background,ProgressBar.ValueProperty, index8);
+                this.Dispatcher.Invoke(updateProgress,System.Windows.Threading.DispatcherPriority.Background,ProgressBar.ValueProperty, progressValue);
                 if(isOk)
                     lbResult.Items.Add("success: " + _SrcPDF_PathFilenameList[i]);
                 else if(!isOk)

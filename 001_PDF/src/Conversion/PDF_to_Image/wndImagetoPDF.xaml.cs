@@ -240,7 +240,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
             progressBar1.Value = 0;
 
             double progress = 0;
-            ProgressUpdater Update1 = new ProgressUpdater(progressBar1.SetValue);
+            ProgressUpdater updateProgress = new ProgressUpdater(progressBar1.SetValue);
 
             if (m_Mode == PdfOutputMode.EACH_PDF)
             {
@@ -286,7 +286,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
                     // This runs on the UI thread inside a synchronous loop. Invoking at Background
                     // priority waits until higher-priority dispatcher work, such as rendering, has
                     // been processed, so the progress bar can repaint between images.
-                    this.Dispatcher.Invoke(Update1, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
+                    this.Dispatcher.Invoke(updateProgress, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
 
                     if (bSuccess)
                     {
@@ -362,7 +362,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_to_Image
                         }
 
                         progress++;
-                        this.Dispatcher.Invoke(Update1, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
+                        this.Dispatcher.Invoke(updateProgress, DispatcherPriority.Background, ProgressBar.ValueProperty, progress);
 
                         if (bSuccess)
                         {

@@ -163,7 +163,7 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
 
             string pdfFilename_withPath = "";
 
-            bool flag = false;
+            bool succeeded = false;
 
             lbResult.Items.Clear();
 
@@ -210,24 +210,24 @@ namespace 스마트PDF뷰어.Conversion.Word_to_PDF
                         }
                     }
 
-                    flag = true;
+                    succeeded = true;
                 }
                 catch
                 {
-                    flag = false;
+                    succeeded = false;
                 }
 
                 p_value =p_value+1;
 
                 // Invoking at Background priority on the UI thread lets the bar redraw in the
                 // middle of the loop, which runs on the UI thread itself.
-                this.Dispatcher.Invoke(del, DispatcherPriority.Background, new object[] { ProgressBar.ValueProperty, (double)p_value });
+                this.Dispatcher.Invoke(del, DispatcherPriority.Background, new object[] { ProgressBar.ValueProperty, p_value });
 
-                if (flag == true)
+                if (succeeded == true)
                 {
                     lbResult.Items.Add("윈도우문서 -> PDF문서로 변환완료 - " + pdfFilename_withPath);
                 }
-                else if (flag == false)
+                else if (succeeded == false)
                 {
                     // When a file fails before its name is worked out, pdfFilename_withPath still
                     // holds the previous file's name, or an empty string for the first file.
