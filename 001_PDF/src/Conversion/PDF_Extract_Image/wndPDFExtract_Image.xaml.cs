@@ -26,7 +26,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Image
     public partial class wndPDFExtract_Image : Window
     {
 
-        MainWindow main_window1;
+        MainWindow _main_window;
         string strInitFolder;
         List<string> srcPDF_List;
         List<System.Drawing.Image> bmpImages;
@@ -56,7 +56,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Image
 
             InitializeComponent();
 
-            main_window1 = main_window;
+            _main_window = main_window;
 
         }
 

@@ -15,14 +15,14 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
 {
     public partial class wndPDFWatermarkImage_Preview : Window
     {
-        wndPDFWatermark_Image MainWindow;
+        wndPDFWatermark_Image main_window;
 
         public String _PreviewPDF_PathFilename;
 
         public wndPDFWatermarkImage_Preview(wndPDFWatermark_Image main_window)
         {
             InitializeComponent();
-            this.MainWindow = main_window;
+            this.main_window = main_window;
         }
 
         private void btnClose_Click(object sender, RoutedEventArgs e)
@@ -75,13 +75,13 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
             // The name joins the data folder, a resource prefix, the base name of the settings
             // preview path, the running index and the extension. With index 3 it ends in "3" plus
             // the extension, and the next call uses 4.
-            _PreviewPDF_PathFilename = Program_Setting.Basic_DataFolder_Path + ResourceUnpacker.DecryptResourceString(3064) + Path.GetFileNameWithoutExtension(Program_Setting._PreviewPDF_PathFilename) + MainWindow._PreviewFile_Index.ToString() + ResourceUnpacker.DecryptResourceString(3026);
+            _PreviewPDF_PathFilename = Program_Setting.Basic_DataFolder_Path + ResourceUnpacker.DecryptResourceString(3064) + Path.GetFileNameWithoutExtension(Program_Setting._PreviewPDF_PathFilename) + main_window._PreviewFile_Index.ToString() + ResourceUnpacker.DecryptResourceString(3026);
             doc.Save(_PreviewPDF_PathFilename);
             doc.Close(true);
 
             // The index only advances after a successful save, so a failed save reuses the same
             // name.
-            MainWindow._PreviewFile_Index++;
+            main_window._PreviewFile_Index++;
         }
 
         public void Draw_ImageWatermark_ToPreviewPDF()
@@ -102,13 +102,13 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                     PdfPageBase page = lDoc.Pages[pageIndex];
                     PdfGraphics graphics = page.Graphics;
 
-                    PdfImage image = new PdfBitmap(MainWindow.txtSrcImage_PathFilename.Text);
+                    PdfImage image = new PdfBitmap(main_window.txtSrcImage_PathFilename.Text);
                     // Non-numeric text throws here. The outer catch then skips the save, leaving
                     // the file without a watermark.
-                    transparency_rate = Convert.ToSingle(MainWindow.txtText_Transparent.Text);
-                    label_x = Convert.ToSingle(MainWindow.txtImage_X.Text);
-                    label_y = Convert.ToSingle(MainWindow.txtImage_Y.Text);
-                    zoom_ratio = MainWindow.Get_ZoomRatio_OfWatermarkImage();
+                    transparency_rate = Convert.ToSingle(main_window.txtText_Transparent.Text);
+                    label_x = Convert.ToSingle(main_window.txtImage_X.Text);
+                    label_y = Convert.ToSingle(main_window.txtImage_Y.Text);
+                    zoom_ratio = main_window.Get_ZoomRatio_OfWatermarkImage();
 
                     // 투명도 조절
                     graphics.SetTransparency(transparency_rate);
@@ -116,15 +116,15 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                     // Mode 0 draws at original size at X,Y. Mode 1 fills the page from the origin
                     // and ignores X,Y. Mode 2 scales: a 200x100 image at ratio 0.5 becomes 100x50.
                     // Any other value draws nothing.
-                    if (MainWindow._SelectedIndex_ImageSize == 0)
+                    if (main_window._SelectedIndex_ImageSize == 0)
                     {
                         graphics.DrawImage(image, label_x, label_y, image.Width, image.Height);
                     }
-                    else if (MainWindow._SelectedIndex_ImageSize == 1)
+                    else if (main_window._SelectedIndex_ImageSize == 1)
                     {
                         graphics.DrawImage(image, new PointF((float)0.0, (float)0.0), page.Graphics.ClientSize);
                     }
-                    else if (MainWindow._SelectedIndex_ImageSize == 2)
+                    else if (main_window._SelectedIndex_ImageSize == 2)
                     {
                         zoom_x = image.Width * zoom_ratio;
                         zoom_y = image.Height * zoom_ratio;

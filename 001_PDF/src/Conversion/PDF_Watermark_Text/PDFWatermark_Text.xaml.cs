@@ -58,7 +58,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         # Request_navigate(object, RequestNavigateEventArgs = e)
         //-------------------------------------------------------------------------------------------*/
 
-        private MainWindow r;
+        private MainWindow _main_window;
         private string _folder_Path;
 
         private List<string> File_list_selected;
@@ -83,7 +83,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
             dlg = new System.Windows.Forms.FolderBrowserDialog();
             openFileDlg = new Microsoft.Win32.OpenFileDialog();
 
-            r = main_window;           
+            _main_window = main_window;           
         }
 
         // 응답하기: OnLoad        
@@ -450,10 +450,9 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Text
         {
             if (e.Data.GetDataPresent(System.Windows.DataFormats.FileDrop))
             {
-                object o = e.Data.GetData(System.Windows.DataFormats.FileDrop);
-                string[] f = (System.String[])o;
+                string[] files = (string[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
 
-                foreach (var file in f)
+                foreach (var file in files)
                 {
                     // Dropped folders and non-PDF files are skipped because only paths ending in
                     // ".pdf" are added.
