@@ -224,7 +224,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
                    
 
                     // .pdf 일 때
-                    if (HasPdfExtension(src_file_list[i]) == true)
+                    if (IsPdfFile(src_file_list[i]) == true)
                     {
                       dragging_src_file_list.Add(src_file_list[i]);
                     }
@@ -462,17 +462,6 @@ namespace 스마트PDF뷰어.Conversion.PDF_Extract_Text
             {
                 SourcePdfList.Items.Add(dragging_src_file_list[i]);
             }
-        }
-
-        bool HasPdfExtension(string path)
-        {
-            bool result = false;
-            // PDF 파일
-            if (string.Equals(System.IO.Path.GetExtension(path), ".pdf", StringComparison.OrdinalIgnoreCase))
-            {
-                result = true;
-            }
-            return result;
         }
 
         private string GetTextFilePath(string pdfPath, string folderPath)

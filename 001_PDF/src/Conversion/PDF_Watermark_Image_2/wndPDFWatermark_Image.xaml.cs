@@ -238,7 +238,7 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
                 string[] files = System.IO.Directory.GetFiles(folderBrowserDlg.SelectedPath);
                 for (int i = 0; i < files.Length; i++)
                 {
-                    if (CheckFiles_From_Folder_PDF(files[i]))
+                    if (Check_StringPathFile_PDF(files[i]))
                     {
                         _SrcPDF_PathFilenameList.Add(files[i]);
                     }
@@ -699,16 +699,6 @@ namespace 스마트PDF뷰어.Conversion.PDF_Watermark_Image_2
             {
                 lbSrcPDF.Items.Add(_SrcPDF_PathFilenameList[i]);
             }
-        }
-
-        private bool CheckFiles_From_Folder_PDF(string s)
-        {
-            bool bRet = false;
-            // Same ".pdf" test, in any case, as Check_StringPathFile_PDF, applied to files found
-            // in a folder.
-            if (string.Equals(System.IO.Path.GetExtension(s), ".pdf", StringComparison.OrdinalIgnoreCase))
-                bRet = true;
-            return bRet;
         }
         
         private string Make_Filename_Only_PDF(string s, string savingFolder)
